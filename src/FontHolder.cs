@@ -1,0 +1,10 @@
+using System.Drawing;
+
+namespace Jessamine
+{
+    struct FontHolder
+    {
+        public Font FontFace;
+        public Color FontColor;
+    }
+}

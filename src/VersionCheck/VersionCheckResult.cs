@@ -1,0 +1,4 @@
+namespace Jessamine.VersionCheck
+{
+    public enum VersionCheckResult { Old, Same, New };
+}
