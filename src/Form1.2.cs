@@ -302,7 +302,7 @@ namespace Jessamine
 			degRadBtn.Text = (string)s.getSetting("degRadBtn", "DEG"); // Calculator function selection
 
 			// The clipper starts with five empty slots.
-			clipper = (string[])s.getSetting("clipper", new string[5]); // 5 empty slots
+			clipper = (string[])s.getSetting("clipper", new string[] { "", "", "", "", "" }); // 5 empty slots
 
 			unformatted.Checked = (bool)s.getSetting("unformatted", false); // unformatted paste setting
 
@@ -440,7 +440,7 @@ namespace Jessamine
 					// Exiting is passed by reference so the check can see the form close while it
 					// waits.
 					VersionCheckResult result = VersionChecker.Check(VersionURI, version /* Current app version */, ref Exiting);
-					if (result == VersionCheckResult.Available)
+					if (result == VersionCheckResult.Old)
 					{
 						DialogResult dr = MessageBox.Show(this, "There is a new version available! Do you wish to check out the website?\nhttp://jotter-site.example\n\n(Click cancel to turn off checking!)", "New version available!", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Information);
 						if (dr == DialogResult.Yes) 

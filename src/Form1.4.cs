@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Jessamine.Calculator;
-using Jessamine.CipherServices;
 using System.Diagnostics;
 using System.Resources;
 using Microsoft.Win32;

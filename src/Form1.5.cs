@@ -39,7 +39,7 @@ namespace Jessamine
             // The selection is applied only once the drop-down has closed. While the user browses
             // with the keyboard, KeyDown clears QuickFontDropDownClosed and KeyUp applies the font
             // instead.
-            if (QuickFontDropDownClosed)
+            if (QuickFontDropDownClosed && quickFormat.Focused)
             {
                 try
                 {

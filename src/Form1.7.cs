@@ -530,7 +530,7 @@ namespace Jessamine {
                 // Exiting is passed by reference, so the checker can see the form closing.
                 VersionCheck.VersionCheckResult result = VersionCheck.VersionChecker.Check(VersionURI, version, ref Exiting);
                 
-                if (result == VersionCheck.VersionCheckResult.Newer) {
+                if (result == VersionCheck.VersionCheckResult.Old) {
                     DialogResult dr = MessageBox.Show(this,"There is a new version available! Do you want to go to the website now?\nhttp://notes-app.example", "New version available!", MessageBoxButtons.YesNo, MessageBoxIcon.Information);
                     if (dr == DialogResult.Yes) {
                         System.Diagnostics.Process.Start(WebSite);

@@ -21,7 +21,7 @@ namespace Jessamine {
 		/// </summary>
 		private const int JotterVersion = 1;
 		const string VersionURI = "http://updates.example/versioncheck/jessamine.htm";
-		const string WebSite = "http://updates.example";
+		internal const string WebSite = "http://updates.example";
 #endregion
 
 #region // controls
@@ -382,11 +382,8 @@ namespace Jessamine {
 		bool dontReload;
 		int ClickedIndex, ClickedIndex2;
 		
-		bool noZoom;
-		
 		bool noSelectedChange;
 		
-		bool QuickFontDropDownClosed;
 		/// <summary>
 		/// Static, so every instance of this form draws from one generator seeded once. Creating a
 		/// new Random for each call in quick succession can repeat sequences, because the default

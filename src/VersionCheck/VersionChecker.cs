@@ -15,18 +15,14 @@ namespace Jessamine.VersionCheck
             VersionType newType = new VersionType(Version);
 
             // Get the document.
-            System.Windows.Forms.WebBrowser vc = new System.Windows.Forms.WebBrowser();
-            vc.Url = new System.Uri(URI);
-
-            // Pumps the message loop so the WebBrowser can load on this thread; the loop ends when
-            // loading completes or the caller sets Cancel.
-            while (vc.ReadyState != System.Windows.Forms.WebBrowserReadyState.Complete && !Cancel)
+            string page;
+            using (System.Net.WebClient client = new System.Net.WebClient())
             {
-                System.Windows.Forms.Application.DoEvents();
+                page = client.DownloadString(URI);
             }
-            // The page body text must hold only the version, e.g. "2.4.17".
-            newType = new VersionType(vc.Document.Body.InnerText);
-            vc.Dispose();
+            // The page body holds only the version, e.g. "2.4.17"; any markup around it is
+            // dropped.
+            newType = new VersionType(System.Text.RegularExpressions.Regex.Match(page, @"\d+\.\d+\.\d+").Value);
 
             // Check Major
             if (thisType.Major < newType.Major)

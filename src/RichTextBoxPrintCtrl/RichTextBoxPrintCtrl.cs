@@ -1,0 +1,40 @@
+using System.Drawing;
+using System.Drawing.Printing;
+using System.Windows.Forms;
+
+namespace RichTextBoxPrintCtrl
+{
+    /// <summary>
+    /// The editor: a RichTextBox with four paragraph alignments and page-by-page printing.
+    /// </summary>
+    public class RichTextBoxPrintCtrl : RichTextBox
+    {
+        /// <summary>
+        /// Left, Right and Center are the base's alignments of the same name (TextAlign counts
+        /// from 1, HorizontalAlignment from 0). The base has no justified layout, so Justify lays
+        /// the paragraph out from the left.
+        /// </summary>
+        public new TextAlign SelectionAlignment
+        {
+            get { return (TextAlign)((int)base.SelectionAlignment + 1); }
+            set { base.SelectionAlignment = value == TextAlign.Justify ? HorizontalAlignment.Left : (HorizontalAlignment)((int)value - 1); }
+        }
+
+        /// <summary>
+        /// Draws the text from charFrom within the page's margins and returns the index of the
+        /// first character that did not fit, or charTo when all did. The caller has already
+        /// scaled the Graphics by ZoomFactor, so the margins are scaled back here.
+        /// </summary>
+        public int Print(int charFrom, int charTo, PrintPageEventArgs e)
+        {
+            string text = Text.Substring(charFrom, charTo - charFrom);
+            Rectangle m = e.MarginBounds;
+            RectangleF area = new RectangleF(m.X / ZoomFactor, m.Y / ZoomFactor, m.Width / ZoomFactor, m.Height / ZoomFactor);
+            int fitted, lines;
+            e.Graphics.MeasureString(text, Font, area.Size, StringFormat.GenericDefault, out fitted, out lines);
+            using (Brush brush = new SolidBrush(ForeColor))
+                e.Graphics.DrawString(text.Substring(0, fitted), Font, brush, area);
+            return charFrom + fitted;
+        }
+    }
+}

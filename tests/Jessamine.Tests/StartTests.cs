@@ -1,0 +1,18 @@
+using System;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Jessamine.Tests
+{
+    public class StartTests
+    {
+        [Fact]
+        public void MainWindowOpensWithANewJotter()
+        {
+            using (Form1 form = new Form1())
+            {
+                Assert.Equal("Jessamine", form.Text);
+            }
+        }
+    }
+}
