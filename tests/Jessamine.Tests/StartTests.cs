@@ -4,6 +4,7 @@ using Xunit;
 
 namespace Jessamine.Tests
 {
+    [Collection("Form1")]
     public class StartTests
     {
         [Fact]
