@@ -330,7 +330,7 @@ namespace Jessamine
 			addCalculatorSheet.Text = "Open Calculator Sheet";
             timeMenu.Text = DateTime.Now.Hour + ":" + twoDigit(DateTime.Now.Minute);
 
-			RTB = new RichTextBox();
+			RTB = new RichTextBoxPrintCtrl.RichTextBoxPrintCtrl();
 			RTB.Visible = false;
 			RTB.DetectUrls = false;
 			RTB.WordWrap = false;
@@ -377,7 +377,7 @@ namespace Jessamine
 					{
 						// With only "-calc" given, the saved jotter is opened when there is one;
 						// otherwise a new jotter is created and any files follow.
-						if (alwaysOpenAJotter == true && FileName != "" && alwaysOpenNew != true || args.Length == 1)
+						if ((alwaysOpenAJotter == true || args.Length == 1) && FileName != "" && alwaysOpenNew != true)
 						{
 							openJotter(FileName);
 							openFiles(args2);
@@ -673,8 +673,8 @@ namespace Jessamine
 					FilePathLabel.Text = "Using sheets form: \"..." + FileName.Substring(FileName.Length - 35) + "\"";
 				else
 					FilePathLabel.Text = "Using sheets form: \"" + FileName + "\"";
-				// The toolbar save button runs the normal save with the chosen name.
-				saveToolStripButton.PerformClick();
+				// Save Jotter runs the normal save with the chosen name.
+				saveJotterToolStripMenuItem.PerformClick();
 			}
 			if (result == DialogResult.Cancel) e.Cancel = true;
 			// The dialog is switched back to its sheet-export filter and title, which its other

@@ -236,7 +236,7 @@ namespace Jessamine {
         
         public bool IsFolder(string path) {
             try {
-                return Path.GetDirectoryName(path) == path.TrimEnd(Path.DirectorySeparatorChar);
+                return Directory.Exists(path) || Path.GetDirectoryName(path) == path.TrimEnd(Path.DirectorySeparatorChar);
             }
             catch {
                 return false;
@@ -306,6 +306,7 @@ namespace Jessamine {
         private void openJotter(string JotterPath) {
             this.Text            = title;
             OpenedSheet          = "";
+            imports.Clear();
             SheetList.Items.Clear();
             richTextBox.Clear();
             richTextBox.Enabled = false;
@@ -362,6 +363,11 @@ namespace Jessamine {
             bool customNewline = false;
             
             try {
+                // Mono's LoadFile takes any file as RTF, so a file that is not RTF goes to the
+                // plain-text branch here.
+                if (!File.ReadAllText(FilePath).StartsWith("{\\rtf")) {
+                    throw new FormatException();
+                }
                 richTextBox.LoadFile(FilePath);
                 doLoadFile = true;
             }
@@ -462,8 +468,8 @@ namespace Jessamine {
                     richTextBox.Enabled = true;
                     lockCalcMode.Checked = false;
                     SheetList.Items.Insert(insertPosition, newName);
-                    SheetList.SelectedIndex = insertPosition;
                     imports.Add(new importedFiles(newName, FilePath, customNewline, enc));
+                    SheetList.SelectedIndex = insertPosition;
                     if (SH.GetNumberOfSheets() == 1) {
                         saveFileToolStripMenuItem.Visible = true;
                         exportSheetToolStripMenuItem.Text = "Save File As...";
@@ -674,7 +680,7 @@ namespace Jessamine {
                 return;
             }
             if (SH.GetNumberOfSheets() == 1) {
-                OneTextFile = GetImportedFilepath(OpenedSheet);
+                OneTextFile = GetImportedFilepath((string)SheetList.SelectedItem);
                 saveFileToolStripMenuItem.Visible = true;
                 exportSheetToolStripMenuItem.Text = "Save File As...";
                 saveToolStripButton.Text = "Save File";

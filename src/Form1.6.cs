@@ -224,6 +224,7 @@ namespace Jessamine
             richTextBox.Enabled = false;
             SheetList.Items.Clear();
             SH.Sheets.Clear();
+            imports.Clear();
             FileName = "";
             statusLabel.Text = "Ready";
             FilePathLabel.Text = "This jotter hasn't been saved yet.";

@@ -420,7 +420,7 @@ namespace Jessamine {
 		bool suppress;
 		int firstIndex;
 
-		RichTextBox RTB;
+		RichTextBoxPrintCtrl.RichTextBoxPrintCtrl RTB;
 		
 		bool loadWorkerIsBusy, isFullscreen;
 		

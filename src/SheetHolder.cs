@@ -372,7 +372,7 @@ namespace Jessamine
                 }
                 return holder;
             }
-            catch (IOException ex)
+            catch (FileNotFoundException ex)
             {
                 throw ex;
             }

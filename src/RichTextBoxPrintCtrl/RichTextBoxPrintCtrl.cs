@@ -1,5 +1,7 @@
+using System;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace RichTextBoxPrintCtrl
@@ -18,6 +20,16 @@ namespace RichTextBoxPrintCtrl
         {
             get { return (TextAlign)((int)base.SelectionAlignment + 1); }
             set { base.SelectionAlignment = value == TextAlign.Justify ? HorizontalAlignment.Left : (HorizontalAlignment)((int)value - 1); }
+        }
+
+        /// <summary>
+        /// The RTF of the text. Windows takes the last \par as the end of the text, while Mono's
+        /// reader makes a new line of it, so there it is dropped before reading.
+        /// </summary>
+        public new string Rtf
+        {
+            get { return base.Rtf; }
+            set { base.Rtf = Type.GetType("Mono.Runtime") == null ? value : Regex.Replace(value, @"(?<!\\)\\par\s*}\s*$", "}"); }
         }
 
         /// <summary>

@@ -15,7 +15,7 @@ namespace Jessamine.Tests
             Form1 form = Harness.NewForm();
             Harness.Answer(Harness.Type("Notes", DialogResult.OK));
             Harness.Click(form, "newSheetToolStripMenuItem");
-            form.richTextBox.Text = text;
+            form.richTextBox.SelectedText = text;
             return form;
         }
 

@@ -56,7 +56,7 @@ namespace Jessamine.Tests
         {
             int next = 0;
             Timer timer = new Timer();
-            timer.Interval = 50;
+            timer.Interval = 200;
             timer.Tick += delegate
             {
                 foreach (Form f in Application.OpenForms)
@@ -87,6 +87,16 @@ namespace Jessamine.Tests
         public static Action<Form> Press(DialogResult result)
         {
             return f => f.DialogResult = result;
+        }
+
+        /// <summary>
+        /// Save Jotter, waiting for the background save to end as closing does.
+        /// </summary>
+        public static void Save(Form1 form)
+        {
+            Click(form, "saveJotterToolStripMenuItem");
+            while (Field<System.ComponentModel.BackgroundWorker>(form, "saveWorker").IsBusy)
+                Application.DoEvents();
         }
 
         public static void DeleteSettings()
