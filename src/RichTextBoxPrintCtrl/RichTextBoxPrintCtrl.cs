@@ -22,14 +22,33 @@ namespace RichTextBoxPrintCtrl
             set { base.SelectionAlignment = value == TextAlign.Justify ? HorizontalAlignment.Left : (HorizontalAlignment)((int)value - 1); }
         }
 
+        static readonly bool mono = Type.GetType("Mono.Runtime") != null;
+
         /// <summary>
-        /// The RTF of the text. Windows takes the last \par as the end of the text, while Mono's
-        /// reader makes a new line of it, so there it is dropped before reading.
+        /// The RTF of the text. Mono writes each character past ASCII as \' with its whole code
+        /// in hex, while its reader takes two digits, so those are written as \uN here. Windows
+        /// takes the last \par as the end of the text, while Mono's reader makes a new line of
+        /// it, so there it is dropped before reading.
         /// </summary>
         public new string Rtf
         {
-            get { return base.Rtf; }
-            set { base.Rtf = Type.GetType("Mono.Runtime") == null ? value : Regex.Replace(value, @"(?<!\\)\\par\s*}\s*$", "}"); }
+            get
+            {
+                if (!mono)
+                    return base.Rtf;
+                string text = Text;
+                int next = 0;
+                return Regex.Replace(base.Rtf, @"\\'[0-9A-F]+", m =>
+                {
+                    while (next < text.Length && text[next] < 128)
+                        next++;
+                    if (next == text.Length)
+                        return m.Value;
+                    int code = text[next++];
+                    return "\\u" + code + "?" + m.Value.Substring(2 + code.ToString("X").Length);
+                });
+            }
+            set { base.Rtf = mono ? Regex.Replace(value, @"(?<!\\)\\par\s*}\s*$", "}") : value; }
         }
 
         /// <summary>
