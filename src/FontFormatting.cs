@@ -296,6 +296,8 @@ namespace Jessamine
                 #region Trimming to avoid terribly long enters
                 if (RichText.Substring(RichText.Length - 9) == "\\par\r\n}\r\n")
                     RichText = RichText.Substring(0, RichText.Length - 9);
+                else if (RichText.EndsWith("\\par\n}\n")) // Mono ends every selection so
+                    RichText = RichText.Substring(0, RichText.Length - 7) + "}";
 
                 for (int a = RichText.Length - 1; a > 0; a--)
                 {
@@ -408,7 +410,7 @@ namespace Jessamine
 
             Application.DoEvents();
 
-            RichTextBox txt = new RichTextBox();
+            RichTextBoxPrintCtrl.RichTextBoxPrintCtrl txt = new RichTextBoxPrintCtrl.RichTextBoxPrintCtrl();
 
             txt.Visible = false;
             txt.DetectUrls = false;
@@ -433,7 +435,7 @@ namespace Jessamine
                 invert = true;
             }
 
-            txt.SelectAll();
+            txt.Select(0, txt.TextLength); // SelectAll selects nothing here under Mono
 
             while (txt.SelectionStart < txt.TextLength)
             {
@@ -446,7 +448,7 @@ namespace Jessamine
                 //do not do anything if the needed style has already been applied
                 if (((txt.SelectionFont.Style | fontStyle) == txt.SelectionFont.Style) != invert)
                 {
-                    while (fnt.Equals(txt.SelectionFont) && txt.SelectionStart < txt.TextLength && txt.SelectionStart - z < 4000)
+                    while (txt.SelectionStart < txt.TextLength && fnt.Equals(txt.SelectionFont) && txt.SelectionStart - z < 4000)
                         txt.SelectionStart += 1;
 
                     txt.Select(z, txt.SelectionStart - z);
@@ -479,7 +481,7 @@ namespace Jessamine
 
             }
 
-            txt.SelectAll();
+            txt.Select(0, txt.TextLength); // SelectAll selects nothing here under Mono
 
             form.ControlsEnabled(1);
 
@@ -505,7 +507,7 @@ namespace Jessamine
 
             DateTime now = DateTime.Now;
 
-            RichTextBox txt = new RichTextBox();
+            RichTextBoxPrintCtrl.RichTextBoxPrintCtrl txt = new RichTextBoxPrintCtrl.RichTextBoxPrintCtrl();
 
             txt.Visible = false;
             txt.DetectUrls = false;
@@ -522,7 +524,7 @@ namespace Jessamine
 
                 Font fnt = txt.SelectionFont;
 
-                while (fnt.Equals(txt.SelectionFont) && txt.SelectionStart < txt.TextLength && txt.SelectionStart - z < 4000)
+                while (txt.SelectionStart < txt.TextLength && fnt.Equals(txt.SelectionFont) && txt.SelectionStart - z < 4000)
                     txt.SelectionStart += 1;
 
                 txt.Select(z, txt.SelectionStart - z);
@@ -550,7 +552,7 @@ namespace Jessamine
 
                     txt.Select(0, 1);
                     fnt = txt.SelectionFont;
-                    txt.SelectAll();
+                    txt.Select(0, txt.TextLength); // SelectAll selects nothing here under Mono
                     txt.SelectionFont = new Font(fnt.FontFamily, fnt.Size + sizeIncrement, fnt.Style);
 
                     form.ControlsEnabled(1);
@@ -561,7 +563,7 @@ namespace Jessamine
                 }
             }
 
-            txt.SelectAll();
+            txt.Select(0, txt.TextLength); // SelectAll selects nothing here under Mono
 
             form.ControlsEnabled(1);
 

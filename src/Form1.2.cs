@@ -232,7 +232,7 @@ namespace Jessamine
 			// maximum is cut to fit.
 			QuickFonts = new Font[MaxQuickFonts];
 			Font[] temp = (Font[])s.getSetting("QuickFonts", QuickFonts);
-			for (int i = 0; i < MaxQuickFonts && i < temp.Length-1; i++)
+			for (int i = 0; i < MaxQuickFonts && i < temp.Length; i++)
 			{
 				this.QuickFonts[i] = temp[i];
 				if (this.QuickFonts[i]!=null)

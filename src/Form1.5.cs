@@ -36,10 +36,11 @@ namespace Jessamine
 
         private void quickFormat_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // The selection is applied only once the drop-down has closed. While the user browses
-            // with the keyboard, KeyDown clears QuickFontDropDownClosed and KeyUp applies the font
-            // instead.
-            if (QuickFontDropDownClosed && quickFormat.Focused)
+            // The selection is applied only once the drop-down has closed (Mono raises this event
+            // before closing it, while it is still dropped down), and only when the user picked
+            // it in the box. While the user browses with the keyboard, KeyDown clears
+            // QuickFontDropDownClosed and KeyUp applies the font instead.
+            if ((QuickFontDropDownClosed || quickFormat.DroppedDown) && quickFormat.Focused)
             {
                 try
                 {

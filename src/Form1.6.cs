@@ -364,9 +364,8 @@ namespace Jessamine
                         QuickFonts = new Font[MaxQuickFonts];
                         for (int i = 0; i < MaxQuickFonts; i++ )
                         {
-                            // Copies only indices below temp.Length - 1, so the old array's last
-                            // entry is never carried over. Slots that do not get a copy stay null.
-                            if (i < temp.Length - 1)
+                            // Slots that the old array does not reach stay null.
+                            if (i < temp.Length)
                             {
                                 QuickFonts[i] = temp[i];
                             }

@@ -48,7 +48,22 @@ namespace RichTextBoxPrintCtrl
                     return "\\u" + code + "?" + m.Value.Substring(2 + code.ToString("X").Length);
                 });
             }
-            set { base.Rtf = mono ? Regex.Replace(value, @"(?<!\\)\\par\s*}\s*$", "}") : value; }
+            set { base.Rtf = WithoutLastPar(value); }
+        }
+
+        /// <summary>
+        /// The RTF of the selection; Mono ends every selection's RTF with \par, so there the last
+        /// one is dropped before inserting.
+        /// </summary>
+        public new string SelectedRtf
+        {
+            get { return base.SelectedRtf; }
+            set { base.SelectedRtf = WithoutLastPar(value); }
+        }
+
+        static string WithoutLastPar(string rtf)
+        {
+            return mono ? Regex.Replace(rtf, @"(?<!\\)\\par\s*}\s*$", "}") : rtf;
         }
 
         /// <summary>

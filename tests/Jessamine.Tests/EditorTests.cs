@@ -10,7 +10,7 @@ namespace Jessamine.Tests
     [Collection("Form1")]
     public class EditorTests
     {
-        static Form1 FormWithSheet(string text)
+        internal static Form1 FormWithSheet(string text)
         {
             Form1 form = Harness.NewForm();
             Harness.Answer(Harness.Type("Notes", DialogResult.OK));
