@@ -435,7 +435,7 @@ namespace Jessamine
                 invert = true;
             }
 
-            txt.Select(0, txt.TextLength); // SelectAll selects nothing here under Mono
+            txt.SelectAll();
 
             while (txt.SelectionStart < txt.TextLength)
             {
@@ -481,7 +481,7 @@ namespace Jessamine
 
             }
 
-            txt.Select(0, txt.TextLength); // SelectAll selects nothing here under Mono
+            txt.SelectAll();
 
             form.ControlsEnabled(1);
 
@@ -552,7 +552,7 @@ namespace Jessamine
 
                     txt.Select(0, 1);
                     fnt = txt.SelectionFont;
-                    txt.Select(0, txt.TextLength); // SelectAll selects nothing here under Mono
+                    txt.SelectAll();
                     txt.SelectionFont = new Font(fnt.FontFamily, fnt.Size + sizeIncrement, fnt.Style);
 
                     form.ControlsEnabled(1);
@@ -563,7 +563,7 @@ namespace Jessamine
                 }
             }
 
-            txt.Select(0, txt.TextLength); // SelectAll selects nothing here under Mono
+            txt.SelectAll();
 
             form.ControlsEnabled(1);
 

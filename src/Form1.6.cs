@@ -575,17 +575,17 @@ namespace Jessamine
                     else
                     {
                         RTB.Rtf = SH.GetSheet(sheet);
+                        RTB.BackColor = SH.GetSheetColor(sheet);
                     }
                 }
                 try
                 {
-                    int index = -1;
+                    int index = -replace.Length;
                     do
                     {
-                        // Each search starts one character after the previous match's start. If
-                        // the replacement text itself contains the search text, it can be matched
-                        // again.
-                        index = RTB.Find(text, index+1, options);
+                        // Each search starts right after the previous replacement, so a
+                        // replacement that holds the search text is not matched again.
+                        index = RTB.Find(text, index + replace.Length, options);
                         if (index > -1)
                         {
                             RTB.SelectedText = replace;
@@ -643,7 +643,7 @@ namespace Jessamine
             {
                 // At position 0 there is nothing before the caret, so the search goes straight to
                 // the other sheets; this also keeps the end index from becoming -1.
-                if (richTextBox.SelectionStart == 0 || richTextBox.Find(text, 0, richTextBox.SelectionStart - 1, options) < 0)
+                if (richTextBox.SelectionStart == 0 || richTextBox.Find(text, 0, richTextBox.SelectionStart, options) < 0)
                 {
                     Find(false, text, options);
                 }
@@ -754,14 +754,14 @@ namespace Jessamine
             string[] lines;
             if (richTextBox.SelectionLength == 0)
             {
-                lines = richTextBox.Rtf.Split('\n');
+                lines = JoinPars(richTextBox.Rtf).Split('\n');
                 // With no selection the whole text is selected, so the rebuilt RTF replaces the
                 // whole document.
                 richTextBox.Select(0, richTextBox.TextLength);
             }
             else
             {
-                lines = richTextBox.SelectedRtf.Split('\n');
+                lines = JoinPars(richTextBox.SelectedRtf).Split('\n');
             }
             System.Text.StringBuilder stringbuilder = new System.Text.StringBuilder();
             for (int i = 0; i < lines.Length; i++)
@@ -781,6 +781,15 @@ namespace Jessamine
                 }
             }
             richTextBox.SelectedRtf = stringbuilder.ToString();
+        }
+
+        /// <summary>
+        /// Mono writes a line's \par at the start of the next RTF line, Windows at the end of its
+        /// own; this puts it at the end.
+        /// </summary>
+        private static string JoinPars(string rtf)
+        {
+            return System.Text.RegularExpressions.Regex.Replace(rtf, @"(?<!\\par\r?)\n\\par", "\\par");
         }
 
         /// <summary>

@@ -18,14 +18,14 @@ namespace Jessamine {
                 // The font and colour of the sheet's first character are used for that text.
                 if (showRTFCodeToolStripMenuItem.Checked) { //If checking showRTFCodeToolStripMenuItem -> saving the sheet, showing its RTF code
                     SH.SetSheet(OpenedSheet, richTextBox.Rtf, OpenedPassword, CurrentPosition(), richTextBox.BackColor);
-                    // RTB acts as a scratch box: the code is placed in it as plain text, styled,
-                    // and its RTF is then copied back into the editor.
-                    RTB.Text = richTextBox.Rtf;
-                    RTB.SelectAll();
+                    // The code is placed in the editor as plain text and styled (Mono's RTF
+                    // writer leaves some braces of it unescaped, so it does not go through RTF).
                     richTextBox.Select(0, 1);
-                    RTB.SelectionColor = richTextBox.SelectionColor;
-                    RTB.SelectionFont = richTextBox.Font;
-                    richTextBox.Rtf = RTB.Rtf;
+                    Color color = richTextBox.SelectionColor;
+                    richTextBox.Text = richTextBox.Rtf;
+                    richTextBox.SelectAll();
+                    richTextBox.SelectionColor = color;
+                    richTextBox.SelectionFont = richTextBox.Font;
                 } else {
                     // When leaving code view, the editor's plain text is the RTF source and is
                     // parsed back. Invalid code throws and lands in the catch, which reloads the

@@ -53,12 +53,83 @@ namespace RichTextBoxPrintCtrl
 
         /// <summary>
         /// The RTF of the selection; Mono ends every selection's RTF with \par, so there the last
-        /// one is dropped before inserting.
+        /// one is dropped before inserting, and the caret is put after the inserted text.
         /// </summary>
         public new string SelectedRtf
         {
             get { return base.SelectedRtf; }
-            set { base.SelectedRtf = WithoutLastPar(value); }
+            set
+            {
+                if (!mono)
+                {
+                    base.SelectedRtf = value;
+                    return;
+                }
+                int start = SelectionStart, rest = TextLength - SelectionLength;
+                if (value == "")
+                    SelectedText = ""; // Mono throws on empty RTF
+                else
+                    base.SelectedRtf = WithoutLastPar(value);
+                Select(start + TextLength - rest, 0);
+            }
+        }
+
+        /// <summary>
+        /// Pastes the clipboard; Mono's Paste takes the last \par of copied RTF as a new line, so
+        /// there the RTF is inserted as the selection's.
+        /// </summary>
+        public new void Paste()
+        {
+            if (mono && Clipboard.ContainsText(TextDataFormat.Rtf))
+                SelectedRtf = Clipboard.GetText(TextDataFormat.Rtf);
+            else
+                base.Paste();
+        }
+
+        /// <summary>
+        /// Pastes the clipboard in the given format; Mono's pastes nothing, so there the text is
+        /// inserted (the one format that Jessamine asks for).
+        /// </summary>
+        public new void Paste(DataFormats.Format clipFormat)
+        {
+            if (mono)
+                SelectedText = Clipboard.GetText();
+            else
+                base.Paste(clipFormat);
+        }
+
+        /// <summary>
+        /// Selects the whole text (Mono's SelectAll selects nothing in a hidden box, or after the
+        /// selection has passed the end of the text).
+        /// </summary>
+        public new void SelectAll()
+        {
+            Select(0, TextLength);
+        }
+
+        /// <summary>
+        /// The Find methods select the match they return, as on Windows (Mono's do not).
+        /// </summary>
+        public new int Find(string str, RichTextBoxFinds options)
+        {
+            return Selected(base.Find(str, options), str);
+        }
+
+        public new int Find(string str, int start, RichTextBoxFinds options)
+        {
+            return Selected(base.Find(str, start, options), str);
+        }
+
+        public new int Find(string str, int start, int end, RichTextBoxFinds options)
+        {
+            return Selected(base.Find(str, start, end, options), str);
+        }
+
+        int Selected(int index, string str)
+        {
+            if (index >= 0)
+                Select(index, str.Length);
+            return index;
         }
 
         static string WithoutLastPar(string rtf)
