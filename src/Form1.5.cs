@@ -309,6 +309,7 @@ namespace Jessamine
         private void numberingButton_Click(object sender, EventArgs e)
         {
             // A list sign is inserted only while numbering is on and the line has no number yet.
+            firstIndex = firstIndexOfCurrentLine();
             if (numberingButton.Checked && !isLineNumbered())
                 richTextBox.SelectedText = getNextListSign();
         }
@@ -476,10 +477,12 @@ namespace Jessamine
             // Builds a String.Format pattern from the decimals box. Digits gather into a count.
             // Each '!' turns the count so far into that many required '0' places. Any count left
             // at the end becomes optional '#' places. Example: with grouping on, "2!3" gives
-            // "{0:#,0.00###}". An empty box gives "{0:#.}" or "{0:#,0.}".
+            // "{0:#,0.00###}". An empty box gives "{0:#0.}" or "{0:#,0.}".
             f.Append("{0:#");
             if (groupNumbersEnabled)
                 f.Append(",0");
+            else
+                f.Append('0');
             f.Append('.');
             for (int i = 0; i < decimals.Text.Length; i++)
             {

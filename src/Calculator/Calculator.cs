@@ -353,16 +353,18 @@ namespace Jessamine.Calculator
 				}
 				if (c=='+')
 				{
-					// A leading '+' is allowed; it adds a 0-like entry with no operator.
+					// A leading '+' is allowed as a sign; nothing is added for it.
 					if (!notEmpty && i!=0)
 					    throw new System.Exception("Syntax error in the mathematical formula\n"+
 						"(Too many operators!)");
 
-					numbers.Add(Convert.ToDouble(strr)*plus_minus);
+					if (i!=0)
+					{
+						numbers.Add(Convert.ToDouble(strr)*plus_minus);
+						operators.Add('+');
+					}
 					plus_minus = 1;
 					strr="";
-					if (i!=0)
-						operators.Add('+');
 					notEmpty=false;
 				}
 				//The binder operators has higher priority:
@@ -445,6 +447,13 @@ namespace Jessamine.Calculator
 				
 				if (c=='(' && i<inputString.Length-1)
 				{	// recursive call
+					// A number right before '(' multiplies it: 2(3+4) is read as 2*(3+4).
+					if (strr != "" && function == -1)
+					{
+						inputString = inputString.Insert(i, "*");
+						i--;
+						continue;
+					}
 					opening = 1;
 					closing = 0;
 					int index = findPair(inputString, i);
@@ -458,7 +467,7 @@ namespace Jessamine.Calculator
 					bool replacedNoop = false;
 					// A parenthesis holding only products, after '*', '/' or nothing, is merged
 					// into the outer expression instead of being evaluated separately. Example:
-					// 1/2(3*4) becomes 1/2/3/4, because after a '/' the inner '*' and '/' are
+					// 1/(3*4) becomes 1/3/4, because after a '/' the inner '*' and '/' are
 					// swapped. A following '^', '!' or '%' prevents this, since they apply to the
 					// whole parenthesis.
 					if (function == -1 && noAddSub(inner) && !nextIsPowerOrFactorialOrPercent(inputString, index+1)
@@ -846,7 +855,7 @@ namespace Jessamine.Calculator
 					case 22: return Math.Floor(x);
 					case 23: return Math.Ceiling(x);
 					case 24: return Math.Sign(x);
-					case 25: return Math.IEEERemainder(x, y);
+					case 25: return x % y;
 					case 26: return Math.Min(x,y);
 					case 27: return Math.Max(x,y);
 					// random(n) returns a whole number from 0 to n. random(a;b) returns one from a
