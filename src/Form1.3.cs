@@ -664,9 +664,6 @@ namespace Jessamine {
         }
         
         private void listBox1_SelectedIndexChanged(object sender, EventArgs e) {
-            if (OpenedSheet == (string)SheetList.SelectedItem) {
-                return;
-            }
             if (SheetList.SelectedIndex == -1 && !dontReload) {
                 richTextBox.Enabled = false;
                 deleteSheetToolStripMenuItem1.Enabled = false;
@@ -678,22 +675,6 @@ namespace Jessamine {
                 richTextBox.Clear();
                 this.Text = title;
                 return;
-            }
-            if (SH.GetNumberOfSheets() == 1) {
-                OneTextFile = GetImportedFilepath((string)SheetList.SelectedItem);
-                saveFileToolStripMenuItem.Visible = true;
-                exportSheetToolStripMenuItem.Text = "Save File As...";
-                saveToolStripButton.Text = "Save File";
-                SH.SaveME = false;
-            }
-            else {
-                OneTextFile = "";
-                saveFileToolStripMenuItem.Visible = false;
-                exportSheetToolStripMenuItem.Text = "Export Sheet(s)...";
-                saveToolStripButton.Text = "Save Jotter";
-                if (SH.GetNumberOfSheets() != 0) {
-                    splitContainer1.Panel1Collapsed = false;
-                }
             }
             int index = SheetList.SelectedIndex;
             if (index > 0) {
@@ -711,6 +692,25 @@ namespace Jessamine {
             else {
                 toBottomToolStripMenuItem.Enabled = false;
                 moveDownToolStripMenuItem.Enabled = false;
+            }
+            if (OpenedSheet == (string)SheetList.SelectedItem) {
+                return;
+            }
+            if (SH.GetNumberOfSheets() == 1) {
+                OneTextFile = GetImportedFilepath((string)SheetList.SelectedItem);
+                saveFileToolStripMenuItem.Visible = true;
+                exportSheetToolStripMenuItem.Text = "Save File As...";
+                saveToolStripButton.Text = "Save File";
+                SH.SaveME = false;
+            }
+            else {
+                OneTextFile = "";
+                saveFileToolStripMenuItem.Visible = false;
+                exportSheetToolStripMenuItem.Text = "Export Sheet(s)...";
+                saveToolStripButton.Text = "Save Jotter";
+                if (SH.GetNumberOfSheets() != 0) {
+                    splitContainer1.Panel1Collapsed = false;
+                }
             }
             while (saveWorker.IsBusy || loadWorkerIsBusy || loadWorker.IsBusy) {
                 Application.DoEvents();
@@ -734,6 +734,11 @@ namespace Jessamine {
                 string sep = SH.NextDefaultSheetName(" -------------------\t\t\t\t\t\t\tSeparator #");
                 SH.AddSheet(index, sep);
                 SheetList.Items.Insert(index, sep);
+                // Mono keeps the selected index on the new item without a change event, so the
+                // selection is cleared first and the separator is then opened as a change.
+                dontReload = true;
+                SheetList.SelectedIndex = -1;
+                dontReload = false;
                 SheetList.SelectedItem = sep;
             }
             catch (Exception badEx) {

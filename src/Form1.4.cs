@@ -125,6 +125,7 @@ namespace Jessamine
             SheetList.Sorted = sortByAlphabetToolStripMenuItem.Checked;
             if (!SheetList.Sorted)
                 SheetListRefresh();
+            SheetList.SelectedItem = OpenedSheet; // Mono keeps the old index after sorting
         }
 
         private void filter_TextChanged(object sender, EventArgs e)
@@ -177,6 +178,7 @@ namespace Jessamine
                 string[] String = SH.GetSheetList(false);
                 SheetList.Items.Clear();
                 SheetList.Items.AddRange(String);
+                SheetList.SelectedItem = OpenedSheet;
                 SheetListNotFiltered = true;
                 findReplaceForm.RefreshSheets();
             }

@@ -134,6 +134,7 @@ namespace Jessamine {
                     rtbPanel.BorderStyle = BorderStyle.Fixed3D;
                     toolStripContainer1.TopToolStripPanelVisible = true;
                 }
+                textOnlyToolStripMenuItem.Checked = !statusStrip1.Visible;
             }
 
             FillSplitContainer(false);

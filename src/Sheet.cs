@@ -116,10 +116,10 @@ namespace Jessamine
                         continue;
                     }
                 }
-                // remove all unused symbols (space, CrLf or Tab!
+                // remove all unused symbols (CrLf or Tab, and a space that ends a control word)
                 else if (c == ' ' || c == '\n' || c == '\t')
                 {
-                    if (depth == 0)
+                    if (depth == 0 && (isValid || c != ' '))
                     {
                         isValid = false;
                         last = c;
