@@ -108,6 +108,26 @@ namespace RichTextBoxPrintCtrl
         }
 
         /// <summary>
+        /// The font of the selection, or null where it is not one font. Mono throws where the
+        /// caret stands at the end of the text; there it is not known either.
+        /// </summary>
+        public new Font SelectionFont
+        {
+            get
+            {
+                try
+                {
+                    return base.SelectionFont;
+                }
+                catch (NullReferenceException)
+                {
+                    return null;
+                }
+            }
+            set { base.SelectionFont = value; }
+        }
+
+        /// <summary>
         /// The Find methods select the match they return, as on Windows (Mono's do not).
         /// </summary>
         public new int Find(string str, RichTextBoxFinds options)
