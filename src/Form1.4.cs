@@ -125,7 +125,8 @@ namespace Jessamine
             SheetList.Sorted = sortByAlphabetToolStripMenuItem.Checked;
             if (!SheetList.Sorted)
                 SheetListRefresh();
-            SheetList.SelectedItem = OpenedSheet; // Mono keeps the old index after sorting
+            else
+                SheetList.SelectedItem = OpenedSheet; // Mono keeps the old index after sorting
         }
 
         private void filter_TextChanged(object sender, EventArgs e)
