@@ -53,7 +53,9 @@ namespace RichTextBoxPrintCtrl
 
         /// <summary>
         /// The RTF of the selection; Mono ends every selection's RTF with \par, so there the last
-        /// one is dropped before inserting, and the caret is put after the inserted text.
+        /// one is dropped before inserting, and the caret is put after the inserted text. Mono
+        /// throws placing the caret after RTF with no text on an empty last line; the text is
+        /// right by then.
         /// </summary>
         public new string SelectedRtf
         {
@@ -69,7 +71,11 @@ namespace RichTextBoxPrintCtrl
                 if (value == "")
                     SelectedText = ""; // Mono throws on empty RTF
                 else
-                    base.SelectedRtf = WithoutLastPar(value);
+                    try
+                    {
+                        base.SelectedRtf = WithoutLastPar(value);
+                    }
+                    catch (NullReferenceException) { }
                 Select(start + TextLength - rest, 0);
             }
         }
@@ -108,8 +114,19 @@ namespace RichTextBoxPrintCtrl
         }
 
         /// <summary>
+        /// The length of the selection; setting it keeps the selection's start, as on Windows
+        /// (Mono counts from where the selection began, its end when it was made backwards).
+        /// </summary>
+        public new int SelectionLength
+        {
+            get { return base.SelectionLength; }
+            set { Select(SelectionStart, value); }
+        }
+
+        /// <summary>
         /// The font of the selection, or null where it is not one font. Mono throws where the
-        /// caret stands at the end of the text; there it is not known either.
+        /// caret stands at the end of the text; there it is not known either, and writing that
+        /// null back leaves the font as it is.
         /// </summary>
         public new Font SelectionFont
         {
@@ -124,7 +141,11 @@ namespace RichTextBoxPrintCtrl
                     return null;
                 }
             }
-            set { base.SelectionFont = value; }
+            set
+            {
+                if (value != null || !mono)
+                    base.SelectionFont = value;
+            }
         }
 
         /// <summary>

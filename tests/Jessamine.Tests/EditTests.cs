@@ -24,6 +24,29 @@ namespace Jessamine.Tests
         }
 
         [Fact]
+        public void EnterOnAnEmptiedLastLineStartsANewLine()
+        {
+            using (Form1 form = EditorTests.FormWithSheet("one\nx"))
+            {
+                form.richTextBox.Select(4, 1);
+                form.richTextBox.SelectedText = "";
+                Harness.Call(form, "richTextBox1_KeyDown", form.richTextBox, new KeyEventArgs(Keys.Return));
+                Assert.Equal("one\n\n", form.richTextBox.Text);
+            }
+        }
+
+        [Fact]
+        public void CopyingNothingPastesNothing()
+        {
+            using (Form1 form = EditorTests.FormWithSheet(""))
+            {
+                Harness.Click(form, "copyToolStripMenuItem1");
+                Harness.Click(form, "pasteToolStripMenuItem1");
+                Assert.Equal("", form.richTextBox.Text);
+            }
+        }
+
+        [Fact]
         public void CutAllPutsTheTextOnTheClipboardAndClearAllEmptiesTheSheet()
         {
             using (Form1 form = EditorTests.FormWithSheet("alpha beta"))

@@ -62,6 +62,34 @@ namespace Jessamine.Tests
         }
 
         [Fact]
+        public void BoldAppliesToASelectionDraggedBackFromTheEnd()
+        {
+            using (Form1 form = EditorTests.FormWithSheet("hello world"))
+            {
+                System.Drawing.Point end = form.richTextBox.GetPositionFromCharIndex(10), start = form.richTextBox.GetPositionFromCharIndex(0);
+                Harness.Call(form.richTextBox, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, end.X + 20, end.Y + 3, 0));
+                form.richTextBox.Capture = true;
+                Harness.Call(form.richTextBox, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, start.X, start.Y + 3, 0));
+                Harness.Call(form.richTextBox, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, start.X, start.Y + 3, 0));
+                Assert.Equal(11, form.richTextBox.SelectionLength);
+                Harness.Click(form, "boldToolStripMenuItem");
+                Assert.True(FontAt(form, 0).Bold && FontAt(form, 10).Bold);
+            }
+        }
+
+        [Fact]
+        public void EscapeInTheQuickFontsBoxOnAnEmptyLastLineChangesNothing()
+        {
+            using (Form1 form = EditorTests.FormWithSheet("hello\n"))
+            {
+                form.richTextBox.Select(6, 0);
+                ToolStripComboBox box = Harness.Field<ToolStripComboBox>(form, "quickFormat");
+                Harness.Call(form, "quickFormat_KeyUp", box, new KeyEventArgs(Keys.Escape));
+                Assert.Equal("hello\n", form.richTextBox.Text);
+            }
+        }
+
+        [Fact]
         public void SafeModeBoldKeepsTheText()
         {
             using (Form1 form = TwoFonts())
