@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.IO;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
@@ -26,9 +27,10 @@ namespace RichTextBoxPrintCtrl
 
         /// <summary>
         /// The RTF of the text. Mono writes each character past ASCII as \' with its whole code
-        /// in hex, while its reader takes two digits, so those are written as \uN here. Windows
-        /// takes the last \par as the end of the text, while Mono's reader makes a new line of
-        /// it, so there it is dropped before reading.
+        /// in hex, while its reader takes two digits, so those are written as \uN here, and it
+        /// leaves a closing brace at the end of the text unescaped, so that is escaped here.
+        /// Windows takes the last \par as the end of the text, while Mono's reader makes a new
+        /// line of it, so there it is dropped before reading.
         /// </summary>
         public new string Rtf
         {
@@ -38,7 +40,7 @@ namespace RichTextBoxPrintCtrl
                     return base.Rtf;
                 string text = Text;
                 int next = 0;
-                return Regex.Replace(base.Rtf, @"\\'[0-9A-F]+", m =>
+                return Regex.Replace(LastBraceEscaped(base.Rtf), @"\\'[0-9A-F]+", m =>
                 {
                     while (next < text.Length && text[next] < 128)
                         next++;
@@ -52,14 +54,14 @@ namespace RichTextBoxPrintCtrl
         }
 
         /// <summary>
-        /// The RTF of the selection; Mono ends every selection's RTF with \par, so there the last
-        /// one is dropped before inserting, and the caret is put after the inserted text. Mono
+        /// The RTF of the selection, its last brace escaped as in Rtf; Mono ends every selection's
+        /// RTF with \par, so there the last one is dropped before inserting, and the caret is put after the inserted text. Mono
         /// throws placing the caret after RTF with no text on an empty last line; the text is
         /// right by then.
         /// </summary>
         public new string SelectedRtf
         {
-            get { return base.SelectedRtf; }
+            get { return mono ? LastBraceEscaped(base.SelectedRtf) : base.SelectedRtf; }
             set
             {
                 if (!mono)
@@ -78,6 +80,23 @@ namespace RichTextBoxPrintCtrl
                     catch (NullReferenceException) { }
                 Select(start + TextLength - rest, 0);
             }
+        }
+
+        /// <summary>
+        /// Cuts the selection to the clipboard; Mono's puts its own RTF there, whose last brace is
+        /// left unescaped, so there the text and this class's RTF are put there.
+        /// </summary>
+        public new void Cut()
+        {
+            if (!mono)
+            {
+                base.Cut();
+                return;
+            }
+            DataObject data = new DataObject(DataFormats.Text, SelectedText);
+            data.SetData(DataFormats.Rtf, SelectedRtf);
+            Clipboard.SetDataObject(data);
+            SelectedText = "";
         }
 
         /// <summary>
@@ -176,6 +195,27 @@ namespace RichTextBoxPrintCtrl
         static string WithoutLastPar(string rtf)
         {
             return mono ? Regex.Replace(rtf, @"(?<!\\)\\par\s*}\s*$", "}") : rtf;
+        }
+
+        /// <summary>
+        /// Escapes a brace that ends the text and that Mono's writer left unescaped (one after an
+        /// even number of backslashes, before the last \par or the closing brace).
+        /// </summary>
+        static string LastBraceEscaped(string rtf)
+        {
+            return Regex.Replace(rtf, @"(?<=[^\\](\\\\)*)}(?=(\\par\s*)?}\s*$)", @"\}");
+        }
+
+        /// <summary>
+        /// Loads an RTF file; Mono's LoadFile, like its Rtf, reads the last \par as a new line, so
+        /// there the file is set as the Rtf.
+        /// </summary>
+        public new void LoadFile(string path)
+        {
+            if (mono)
+                Rtf = File.ReadAllText(path);
+            else
+                base.LoadFile(path);
         }
 
         /// <summary>

@@ -9,17 +9,17 @@ namespace Jessamine.Tests
         [Fact]
         public void CopyAndPasteBringBackTheSelection()
         {
-            using (Form1 form = EditorTests.FormWithSheet("alpha beta"))
+            using (Form1 form = EditorTests.FormWithSheet("alpha {b}"))
             {
-                form.richTextBox.Select(6, 4);
+                form.richTextBox.Select(6, 3);
                 Harness.Click(form, "copyToolStripMenuItem1");
-                Assert.Equal("alpha beta", form.richTextBox.Text);
+                Assert.Equal("alpha {b}", form.richTextBox.Text);
                 form.richTextBox.Select(0, 0);
                 Harness.Click(form, "pasteToolStripMenuItem1");
-                Assert.Equal("betaalpha beta", form.richTextBox.Text);
+                Assert.Equal("{b}alpha {b}", form.richTextBox.Text);
                 form.richTextBox.Select(0, 0);
                 Harness.Click(form, "pasteUnformattedToolStripMenuItem");
-                Assert.Equal("betabetaalpha beta", form.richTextBox.Text);
+                Assert.Equal("{b}{b}alpha {b}", form.richTextBox.Text);
             }
         }
 

@@ -27,12 +27,12 @@ namespace Jessamine.Tests
         {
             string dir = Dir();
             File.WriteAllText(Path.Combine(dir, "plain.txt"), "first {line}\r\nsecond \\ line\r\n");
-            File.WriteAllText(Path.Combine(dir, "rich.rtf"), @"{\rtf1\ansi{\fonttbl{\f0 Arial;}}\f0 normal {\b bold}\par}");
+            File.WriteAllText(Path.Combine(dir, "rich.rtf"), @"{\rtf1\ansi{\fonttbl{\f0 Arial;}}\f0 normal {\b bold}\par second\par}");
             using (Form1 form = Harness.NewForm())
             {
                 Open(form, Path.Combine(dir, "plain.txt"), Path.Combine(dir, "rich.rtf"));
                 Assert.Equal(new[] { "plain", "rich" }, form.SH.GetSheetList(false));
-                Assert.Equal("normal bold", form.richTextBox.Text.Trim());
+                Assert.Equal("normal bold\nsecond", form.richTextBox.Text);
                 form.SheetList.SelectedItem = "plain";
                 Assert.Equal("first {line}\nsecond \\ line\n", form.richTextBox.Text);
             }

@@ -34,6 +34,18 @@ namespace Jessamine.Tests
         }
 
         [Fact]
+        public void ABraceThatEndsASheetIsKeptOverASwitch()
+        {
+            using (Form1 form = FormWithSheets("One", "Two"))
+            {
+                form.richTextBox.SelectedText = " {b}";
+                form.SheetList.SelectedItem = "One";
+                form.SheetList.SelectedItem = "Two";
+                Assert.Equal("text of Two {b}", form.richTextBox.Text);
+            }
+        }
+
+        [Fact]
         public void ANameInUseIsRefused()
         {
             using (Form1 form = FormWithSheets("Shopping"))
