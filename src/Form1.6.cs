@@ -289,15 +289,21 @@ namespace Jessamine
             printPreviewDlg.WindowState = FormWindowState.Maximized;
             printPreviewDlg.Icon = this.Icon;
             printPreviewDlg.Text = "Print Preview of \"" + this.OpenedSheet + "\" Sheet.";
+            // Mono's preview and print dialogs leave their own print controllers on the document,
+            // so the one before is put back after each.
+            System.Drawing.Printing.PrintController controller = printDoc.PrintController;
             printPreviewDlg.ShowDialog(this);
+            printDoc.PrintController = controller;
         }
 
         private void printToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            System.Drawing.Printing.PrintController controller = printDoc.PrintController;
             if (printDlg.ShowDialog(this) == DialogResult.OK)
             {
                 printDoc.Print();
             }
+            printDoc.PrintController = controller;
         }
 
         private void optionsToolStripMenuItem_Click(object sender, EventArgs e)

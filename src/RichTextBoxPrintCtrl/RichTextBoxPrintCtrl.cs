@@ -219,9 +219,13 @@ namespace RichTextBoxPrintCtrl
         }
 
         /// <summary>
-        /// Draws the text from charFrom within the page's margins and returns the index of the
-        /// first character that did not fit, or charTo when all did. The caller has already
-        /// scaled the Graphics by ZoomFactor, so the margins are scaled back here.
+        /// Draws the whole lines of the text from charFrom that fit within the page's margins and
+        /// returns the index of the first character that did not fit, or charTo when all did. The caller has already
+        /// scaled the Graphics by ZoomFactor, so the margins are scaled back here. On a printer's
+        /// own page (not a preview's) Mono draws text in points where the page unit is 1/100
+        /// inch, so there the text is scaled by 72/100 to be drawn as measured, unclipped (Mono
+        /// clips it to the unscaled area). Mono hands every page the same Graphics, so there its
+        /// transform is reset for the next page.
         /// </summary>
         public int Print(int charFrom, int charTo, PrintPageEventArgs e)
         {
@@ -229,9 +233,16 @@ namespace RichTextBoxPrintCtrl
             Rectangle m = e.MarginBounds;
             RectangleF area = new RectangleF(m.X / ZoomFactor, m.Y / ZoomFactor, m.Width / ZoomFactor, m.Height / ZoomFactor);
             int fitted, lines;
-            e.Graphics.MeasureString(text, Font, area.Size, StringFormat.GenericDefault, out fitted, out lines);
+            using (StringFormat format = new StringFormat(StringFormatFlags.LineLimit | StringFormatFlags.NoClip))
             using (Brush brush = new SolidBrush(ForeColor))
-                e.Graphics.DrawString(text.Substring(0, fitted), Font, brush, area);
+            {
+                e.Graphics.MeasureString(text, Font, area.Size, format, out fitted, out lines);
+                if (mono && e.Graphics.DpiY == e.PageSettings.PrinterResolution.Y)
+                    e.Graphics.ScaleTransform(0.72f, 0.72f);
+                e.Graphics.DrawString(text.Substring(0, fitted), Font, brush, area, format);
+            }
+            if (mono)
+                e.Graphics.ResetTransform();
             return charFrom + fitted;
         }
     }
