@@ -220,12 +220,12 @@ namespace RichTextBoxPrintCtrl
 
         /// <summary>
         /// Draws the whole lines of the text from charFrom that fit within the page's margins and
-        /// returns the index of the first character that did not fit, or charTo when all did. The caller has already
-        /// scaled the Graphics by ZoomFactor, so the margins are scaled back here. On a printer's
-        /// own page (not a preview's) Mono draws text in points where the page unit is 1/100
-        /// inch, so there the text is scaled by 72/100 to be drawn as measured, unclipped (Mono
-        /// clips it to the unscaled area). Mono hands every page the same Graphics, so there its
-        /// transform is reset for the next page.
+        /// returns the index of the first character that did not fit, or charTo when all did.
+        /// The caller has already scaled the Graphics by ZoomFactor, so the margins are scaled
+        /// back here. On a printer's own page (not a preview's) Mono draws text in points where
+        /// the page unit is 1/100 inch, so there the text is scaled by 72/100 to be drawn as
+        /// measured, unclipped (Mono clips it to the unscaled area). Mono hands every page the
+        /// same Graphics, so there its transform is reset for the next page.
         /// </summary>
         public int Print(int charFrom, int charTo, PrintPageEventArgs e)
         {
