@@ -444,7 +444,7 @@ namespace Jessamine
 					{
 						DialogResult dr = MessageBox.Show(this, "There is a new version available! Do you wish to check out the website?\nhttp://jotter-site.example\n\n(Click cancel to turn off checking!)", "New version available!", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Information);
 						if (dr == DialogResult.Yes) 
-							System.Diagnostics.Process.Start(WebSite);
+							OpenAddress(WebSite);
 						// Cancel turns off update checking; the new value is written to the
 						// settings on closing.
 						if (dr == DialogResult.Cancel) 

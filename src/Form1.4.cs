@@ -452,7 +452,7 @@ namespace Jessamine
             if (Control.ModifierKeys == Keys.Control)
                 try
                 {
-                    System.Diagnostics.Process.Start(e.LinkText);
+                    OpenAddress(e.LinkText);
                 }
                 catch (Exception ex)
                 {

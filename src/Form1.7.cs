@@ -534,7 +534,7 @@ namespace Jessamine {
                 if (result == VersionCheck.VersionCheckResult.Old) {
                     DialogResult dr = MessageBox.Show(this,"There is a new version available! Do you want to go to the website now?\nhttp://notes-app.example", "New version available!", MessageBoxButtons.YesNo, MessageBoxIcon.Information);
                     if (dr == DialogResult.Yes) {
-                        System.Diagnostics.Process.Start(WebSite);
+                        OpenAddress(WebSite);
                     }
                 }
 

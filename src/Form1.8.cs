@@ -9,6 +9,18 @@ namespace Jessamine
     public partial class Form1 : Form
     {
         /// <summary>
+        /// Opens a web address. Mono's shell execute finds xdg-open but reports a failure without
+        /// running it, so there xdg-open is started with the address.
+        /// </summary>
+        static void OpenAddress(string address)
+        {
+            if (Type.GetType("Mono.Runtime") != null)
+                System.Diagnostics.Process.Start("xdg-open", address);
+            else
+                System.Diagnostics.Process.Start(address);
+        }
+
+        /// <summary>
         /// Shows the help text for the clipper bar, then resets clipperClick to -1 so the click
         /// that opened the menu is not also taken as a slot click.
         /// </summary>
