@@ -386,9 +386,9 @@ namespace Jessamine
 						{
 							newJotterToolStripMenuItem.PerformClick();
 							openFiles(args2);
-							// A single non-jotter file opens as a lone text file with the sheet
-							// list collapsed.
-							if (args2.Length == 1 && Path.GetExtension(args2[0]) != ".jotter")
+							// A single non-jotter file (not a folder) opens as a lone text file
+							// with the sheet list collapsed.
+							if (args2.Length == 1 && Path.GetExtension(args2[0]) != ".jotter" && !IsFolder(args2[0]))
 							{
 								OneTextFile = args2[0];
 								splitContainer1.Panel1Collapsed = true;
@@ -415,7 +415,7 @@ namespace Jessamine
 					{
 						newJotterToolStripMenuItem.PerformClick();
 						openFiles(args);
-						if (args.Length == 1 && Path.GetExtension(args[0]) != ".jotter")
+						if (args.Length == 1 && Path.GetExtension(args[0]) != ".jotter" && !IsFolder(args[0]))
 						{
 							OneTextFile = args[0];
 							splitContainer1.Panel1Collapsed = true;

@@ -133,6 +133,9 @@ namespace Jessamine {
                     statusStrip1.Show();
                     rtbPanel.BorderStyle = BorderStyle.Fixed3D;
                     toolStripContainer1.TopToolStripPanelVisible = true;
+                    // Mono makes the text box anew for the new border, and the keyboard goes
+                    // nowhere until it is focused again.
+                    richTextBox.Focus();
                 }
                 textOnlyToolStripMenuItem.Checked = !statusStrip1.Visible;
             }
