@@ -14,7 +14,7 @@ namespace Jessamine
         /// </summary>
         static void OpenAddress(string address)
         {
-            if (Type.GetType("Mono.Runtime") != null)
+            if (RichTextBoxPrintCtrl.RichTextBoxPrintCtrl.mono)
                 System.Diagnostics.Process.Start("xdg-open", address);
             else
                 System.Diagnostics.Process.Start(address);

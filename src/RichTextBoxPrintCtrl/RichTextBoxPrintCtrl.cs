@@ -23,7 +23,7 @@ namespace RichTextBoxPrintCtrl
             set { base.SelectionAlignment = value == TextAlign.Justify ? HorizontalAlignment.Left : (HorizontalAlignment)((int)value - 1); }
         }
 
-        static readonly bool mono = Type.GetType("Mono.Runtime") != null;
+        internal static readonly bool mono = Type.GetType("Mono.Runtime") != null;
 
         /// <summary>
         /// The RTF of the text. Mono writes each character past ASCII as \' with its whole code
@@ -55,9 +55,9 @@ namespace RichTextBoxPrintCtrl
 
         /// <summary>
         /// The RTF of the selection, its last brace escaped as in Rtf; Mono ends every selection's
-        /// RTF with \par, so there the last one is dropped before inserting, and the caret is put after the inserted text. Mono
-        /// throws placing the caret after RTF with no text on an empty last line; the text is
-        /// right by then.
+        /// RTF with \par, so there the last one is dropped before inserting, and the caret is put
+        /// after the inserted text. Mono throws placing the caret after RTF with no text on an
+        /// empty last line; the text is right by then.
         /// </summary>
         public new string SelectedRtf
         {
