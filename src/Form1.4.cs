@@ -570,6 +570,13 @@ namespace Jessamine
 
 
 
+        // Mono gives the keyboard to a toolbar when one of its buttons is clicked from code while
+        // its box is still marked as used; the keyboard goes back to the sheet.
+        private void toolbar_GotFocus(object sender, EventArgs e)
+        {
+            richTextBox.Focus();
+        }
+
         /// <summary>
         /// Runs before the control handles the key. It records the start of the caret's line in
         /// firstIndex and sets suppress, which KeyPress then reads. Setting only e.SuppressKeyPress

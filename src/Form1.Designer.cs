@@ -2287,6 +2287,7 @@ namespace Jessamine
 			this.formatTools.Name = "formatTools";
 			this.formatTools.Size = new System.Drawing.Size(278, 25);
 			this.formatTools.TabIndex = 5;
+			this.formatTools.GotFocus += new System.EventHandler(this.toolbar_GotFocus);
 			// 
 			// leftAlignment
 			// 
@@ -2467,6 +2468,7 @@ namespace Jessamine
 			this.calculatorTools.Name = "calculatorTools";
 			this.calculatorTools.Size = new System.Drawing.Size(420, 25);
 			this.calculatorTools.TabIndex = 3;
+			this.calculatorTools.GotFocus += new System.EventHandler(this.toolbar_GotFocus);
 			// 
 			// addCalculatorSheet
 			// 
@@ -3268,6 +3270,7 @@ namespace Jessamine
 			this.fontTools.Name = "fontTools";
 			this.fontTools.Size = new System.Drawing.Size(315, 25);
 			this.fontTools.TabIndex = 2;
+			this.fontTools.GotFocus += new System.EventHandler(this.toolbar_GotFocus);
 			// 
 			// boldButton
 			// 

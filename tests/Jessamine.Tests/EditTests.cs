@@ -35,6 +35,30 @@ namespace Jessamine.Tests
             }
         }
 
+        /// <summary>
+        /// A toolbar box stays marked as used after the sheet is clicked; Enter in calculator
+        /// mode and Format > Bold then click that toolbar's buttons from code.
+        /// </summary>
+        [Fact]
+        public void KeysAndMenusThatClickAToolbarButtonLeaveTheKeyboardInTheSheet()
+        {
+            using (Form1 form = EditorTests.FormWithSheet("10/3"))
+            {
+                form.Shown -= (System.EventHandler)System.Delegate.CreateDelegate(typeof(System.EventHandler), form, "Form1_Shown");
+                form.Show();
+                Harness.Click(form, "lockCalcMode");
+                Harness.Field<ToolStripComboBox>(form, "decimals").Select();
+                form.richTextBox.Focus();
+                Harness.Call(form, "richTextBox1_KeyDown", form.richTextBox, new KeyEventArgs(Keys.Return));
+                Assert.StartsWith("10/3 = 3.3", form.richTextBox.Text);
+                Assert.True(form.richTextBox.Focused);
+                Harness.Field<ToolStripComboBox>(form, "quickFormat").Select();
+                form.richTextBox.Select(0, 4);
+                Harness.Click(form, "boldToolStripMenuItem");
+                Assert.True(form.richTextBox.Focused);
+            }
+        }
+
         [Fact]
         public void CopyingNothingPastesNothing()
         {
