@@ -117,7 +117,7 @@ namespace Jessamine
                     {
                         //The user set a filename:
                         //Show that filename, and use the chosen extesion
-                        ext.Text = savePath.Text.Substring(savePath.Text.LastIndexOf('.') + 1);
+                        ext.Text = Path.GetExtension(savePath.Text).TrimStart('.');
                         
                     }
                 }
@@ -288,9 +288,9 @@ namespace Jessamine
             try
             {
                 // Shows the "new folders" note only when a non-empty directory part does not
-                // exist; GetDirectoryName throws on invalid paths, which the catch reports as an
-                // error.
-                if (!Directory.Exists(Path.GetDirectoryName(savePath.Text)) && Path.GetDirectoryName(savePath.Text).Length != 0)
+                // exist (a drive root has none); GetDirectoryName throws on invalid paths, which
+                // the catch reports as an error.
+                if (!Directory.Exists(Path.GetDirectoryName(savePath.Text)) && (Path.GetDirectoryName(savePath.Text) ?? "").Length != 0)
                 {
                     dirNotExist.Show();
                 }
@@ -319,15 +319,15 @@ namespace Jessamine
             savePath.Text = ChangeExtension(savePath.Text, ext.Text);
         }
         /// <summary>
-        /// Replaces everything after the last dot, or adds one, e.g. ("a\b.txt","rtf") gives
-        /// a\b.rtf and ("a\b","rtf") gives a\b.rtf; folders are returned unchanged.
+        /// Replaces everything after the file name's last dot, or adds one, e.g. ("a\b.txt","rtf")
+        /// gives a\b.rtf and ("a.d\b","rtf") gives a.d\b.rtf; folders are returned unchanged.
         /// </summary>
         private string ChangeExtension(string FilePath, string NewExt)
         {
             if (!parent.IsFolder(FilePath))
             {
                 int dotPoint = FilePath.LastIndexOf('.');
-                if (dotPoint == -1)
+                if (dotPoint == -1 || dotPoint < FilePath.LastIndexOf(Path.DirectorySeparatorChar))
                 {
                     FilePath += ".";
                     dotPoint = FilePath.Length - 1;

@@ -40,10 +40,9 @@ namespace Jessamine
 					// unless the file was imported with Unix line endings.
 					if (!unixNewLine) save = richTextBox.Text.Replace("\n", "\r\n");
 					else save = richTextBox.Text;
-					// The text is converted from the system default code page into the sheet's
-					// encoding and back to a string, so characters the target encoding cannot hold
-					// are replaced before the writer encodes them.
-					sw.Write(enc.GetString(Encoding.Convert(Encoding.Default, enc, Encoding.Default.GetBytes(save))));
+					// The writer encodes the text in the sheet's encoding; characters that encoding
+					// cannot hold are replaced.
+					sw.Write(save);
 					sw.Dispose();
 				}
 				// The old entry is dropped and a new one added so the list keeps one record for
@@ -66,7 +65,7 @@ namespace Jessamine
 			// Removes the imported file entries belonging to 'sheet'.
 			for (int iter = 0; iter < imports.Count; iter++)
 				if (((importedFiles)imports[iter]).sheet == sheet)
-					imports.RemoveAt(iter);
+					imports.RemoveAt(iter--);
 		}
 		/// <summary>
 		/// Returns the full path of the first file imported into 'sheet', or an empty string when
@@ -455,12 +454,12 @@ namespace Jessamine
 			}
 
 			#region - OpenFileDialog and SaveFileDialog init -
-			// A rooted jotter path starts the file dialogs there; otherwise they start in the
+			// A rooted jotter path starts the file dialogs in its folder; otherwise they start in the
 			// application folder.
 			if (Path.IsPathRooted(FileName))
 			{
-				od.InitialDirectory = FileName;
-				sd.InitialDirectory = FileName;
+				od.InitialDirectory = Path.GetDirectoryName(FileName);
+				sd.InitialDirectory = Path.GetDirectoryName(FileName);
 			}
 			else
 			{

@@ -184,7 +184,7 @@ namespace Jessamine {
                             else {
                                 theText = RTB.Text;
                             }
-                            writer.Write(exportOptions.encoding.GetString(Encoding.Convert(Encoding.Default, exportOptions.encoding, Encoding.Default.GetBytes(theText))));
+                            writer.Write(theText);
                             writer.Dispose();
                         }
                         DeleteImported(Name);
@@ -218,6 +218,7 @@ namespace Jessamine {
                     statusLabel.Text = "No sheets were exported.";
                 }
             }
+            exportForm.Dispose();
         }
         
         private void listBox1_DragOver(object sender, DragEventArgs e) {
@@ -378,7 +379,7 @@ namespace Jessamine {
                     }
                     bool ascii = ContainString(asciiTypes, GetExtension(FilePath));
                     if (ascii) {
-                        enc = Encoding.UTF7;
+                        enc = Encoding.GetEncoding(437);
                     }
                     StreamReader reader = new StreamReader(FilePath, enc, false);
                     richTextBox.Enabled = true;

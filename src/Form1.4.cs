@@ -53,12 +53,11 @@ namespace Jessamine
                 return;
             }
             int index = SheetList.SelectedIndex;
-            if (index < SheetList.Items.Count - 1)
+            if (index > -1 && index < SheetList.Items.Count - 1)
             {
                 dontReload = true;
                 // Swaps Sheets[index] with Sheets[index + 1]. The guard above keeps index + 1
-                // within the list. SelectedIndex is -1 when nothing is selected, and this would
-                // then reverse from -1.
+                // within the list, and skips the move when nothing is selected (index -1).
                 SH.Sheets.Reverse(index, 2);
                 string B = (string)SheetList.Items[index + 1];
                 SheetList.Items[index + 1] = SheetList.Items[index];
@@ -83,6 +82,8 @@ namespace Jessamine
                 return;
             }
             int index = SheetList.SelectedIndex;
+            if (index == -1)
+                return;
             dontReload = true;
             // The insert comes before the remove, so the old entry has shifted to index + 1. For
             // example, moving index 4 to the top inserts at 0, and the old copy now sits at 5.
@@ -107,6 +108,8 @@ namespace Jessamine
                 return;
             }
             int index = SheetList.SelectedIndex;
+            if (index == -1)
+                return;
             dontReload = true;
             // The copy is appended first and then the original at index is removed. Indices before
             // the end are unaffected, so index still points at the original.

@@ -64,11 +64,13 @@ namespace Jessamine
 
         public string RealText()
         {
-            RichTextBox rtb = new RichTextBox();
-            rtb.Visible = false;
-            rtb.WordWrap = false;
-            rtb.Rtf = this.Text;
-            return rtb.Text;
+            using (RichTextBox rtb = new RichTextBox())
+            {
+                rtb.Visible = false;
+                rtb.WordWrap = false;
+                rtb.Rtf = this.Text;
+                return rtb.Text;
+            }
         }
 
         /// <summary>
@@ -168,7 +170,13 @@ namespace Jessamine
                     last = c;
                     continue;
                 }
+                // After a mismatch the longest matched tail, with c, that starts Text is kept,
+                // e.g. "ab" is found in "aab".
+                string seen = (Text.Substring(0, textPointer) + c).ToLower();
                 textPointer = 0;
+                for (int k = seen.Length - 1; isValid == false && k > 0 && textPointer == 0; k--)
+                    if (Text.ToLower().StartsWith(seen.Substring(seen.Length - k), StringComparison.Ordinal))
+                        textPointer = k;
 
                 last = c;
             }

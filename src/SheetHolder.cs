@@ -350,9 +350,10 @@ namespace Jessamine
             {
                 loadFrom += ".bak";
             }
+            BinaryReader reader = null;
             try
             {
-                BinaryReader reader = new BinaryReader(
+                reader = new BinaryReader(
                     File.Open(
                         loadFrom,
                         FileMode.Open,
@@ -378,6 +379,9 @@ namespace Jessamine
             }
             catch (Exception ex)
             {
+                // The damaged file is let go before the backup is tried.
+                if (reader != null)
+                    reader.Close();
                 if (!backup)
                 {
                     return SheetHolder.Load(filename, true, out fileLock);

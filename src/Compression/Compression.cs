@@ -34,22 +34,24 @@ namespace Jessamine.Compression
             int count = 0;
             int count2 = 0;
             MemoryStream ms = new MemoryStream(data);
-            DeflateStream decompressor = new DeflateStream(ms, CompressionMode.Decompress);
             byte[] numArray;
-            while ((count = decompressor.Read(byteBuf, 0, 0x100)) > 0)
+            using (DeflateStream decompressor = new DeflateStream(ms, CompressionMode.Decompress))
             {
-                if (count == 0x100)
+                while ((count = decompressor.Read(byteBuf, 0, 0x100)) > 0)
                 {
-                    list.Add(byteBuf);
-                    byteBuf = new byte[0x100];
+                    if (count == 0x100)
+                    {
+                        list.Add(byteBuf);
+                        byteBuf = new byte[0x100];
+                    }
+                    else
+                    {
+                        numArray = new byte[count];
+                        Array.Copy(byteBuf, 0, numArray, 0, count);
+                        list.Add(numArray);
+                    }
+                    count2 += count;
                 }
-                else
-                {
-                    numArray = new byte[count];
-                    Array.Copy(byteBuf, 0, numArray, 0, count);
-                    list.Add(numArray);
-                }
-                count2 += count;
             }
             numArray = new byte[count2];
             count = 0;

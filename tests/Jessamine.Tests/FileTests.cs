@@ -28,6 +28,7 @@ namespace Jessamine.Tests
             string dir = Dir();
             File.WriteAllText(Path.Combine(dir, "plain.txt"), "first {line}\r\nsecond \\ line\r\n");
             File.WriteAllText(Path.Combine(dir, "rich.rtf"), @"{\rtf1\ansi{\fonttbl{\f0 Arial;}}\f0 normal {\b bold}\par second\par}");
+            File.WriteAllBytes(Path.Combine(dir, "art.nfo"), new byte[] { 0xC9, 0xCD, (byte)'1', (byte)'+', (byte)'1' });
             using (Form1 form = Harness.NewForm())
             {
                 Open(form, Path.Combine(dir, "plain.txt"), Path.Combine(dir, "rich.rtf"));
@@ -35,6 +36,8 @@ namespace Jessamine.Tests
                 Assert.Equal("normal bold\nsecond", form.richTextBox.Text);
                 form.SheetList.SelectedItem = "plain";
                 Assert.Equal("first {line}\nsecond \\ line\n", form.richTextBox.Text);
+                Open(form, Path.Combine(dir, "art.nfo"));
+                Assert.Equal("\u2554\u25501+1", form.richTextBox.Text);
             }
         }
 
@@ -83,6 +86,20 @@ namespace Jessamine.Tests
                 Harness.Click(form, "exportSheetToFileToolStripMenuItem");
                 Assert.Equal("text of One", File.ReadAllText(Path.Combine(dir, "One.txt"), Encoding.Unicode));
                 Assert.Equal("text of Two\nsecond line é", File.ReadAllText(Path.Combine(dir, "Two.txt"), Encoding.Unicode));
+
+                // The open sheet alone, first to a drive root, then typed into a folder with a dot.
+                string rootError = null;
+                Harness.Answer(f => { }, f =>
+                {
+                    TextBox path = (TextBox)f.Controls.Find("savePath", true)[0];
+                    path.Text = Path.GetPathRoot(dir);
+                    rootError = Harness.Field<ErrorProvider>(f, "errorProvider1").GetError(path);
+                    path.Text = Path.Combine(dir, "v1.0", "Two");
+                    f.Controls.Find("ext", true)[0].Text = "rtf";
+                }, f => ((Button)f.Controls.Find("OK", true)[0]).PerformClick());
+                Harness.Click(form, "exportSheetToFileToolStripMenuItem");
+                Assert.Equal("", rootError);
+                Assert.True(File.Exists(Path.Combine(dir, "v1.0", "Two.rtf")));
             }
         }
 
@@ -118,6 +135,7 @@ namespace Jessamine.Tests
                 Harness.Answer(Harness.Press(DialogResult.OK));
                 Harness.Call(form, "openJotter", jotter);
                 Assert.Equal(new[] { "One" }, form.SH.GetSheetList(false));
+                File.Open(jotter, FileMode.Open, FileAccess.Read, FileShare.None).Close();
             }
         }
     }

@@ -28,6 +28,11 @@ namespace Jessamine.Tests
                 Harness.Click(form, "moveUpToolStripMenuItem");
                 Assert.Equal(new[] { "Two", "Three", "One", "Four" }, form.SH.GetSheetList(false));
                 Assert.True(Enabled(form, "moveDownToolStripMenuItem"));
+
+                form.SheetList.SelectedIndex = -1;
+                Harness.Call(form, "moveDownToolStripMenuItem_Click", form, System.EventArgs.Empty);
+                form.SheetList.SelectedItem = "Four";
+                Assert.Equal("Four", form.OpenedSheet);
             }
         }
 
@@ -37,7 +42,7 @@ namespace Jessamine.Tests
             using (Form1 form = SheetTests.FormWithSheets("Delta", "Alpha", "Charlie"))
             {
                 form.SheetList.SelectedItem = "Alpha";
-                form.richTextBox.SelectedText = " brave world";
+                form.richTextBox.SelectedText = " brave world of bookkeeping";
                 Harness.Click(form, "sortByAlphabetToolStripMenuItem");
                 Assert.Equal("Alpha", form.SheetList.SelectedItem);
                 Harness.Click(form, "sortByAlphabetToolStripMenuItem");
@@ -50,6 +55,7 @@ namespace Jessamine.Tests
                     Application.DoEvents();
                 Assert.Equal(new object[] { "Alpha" }, form.SheetList.Items.Cast<object>().ToArray());
                 Assert.Equal("Alpha", form.SheetList.SelectedItem);
+                Assert.Equal(new[] { "Alpha" }, form.SH.GetFilteredList("keep", ref worker));
             }
         }
 
