@@ -70,7 +70,7 @@ namespace Jessamine.Calculator
 					// Returns 0 if it is defined on a deeper level, and the new line is ignored.
 					// Returns -1 if it is new or was defined on a shallower level, which entry has
 					// then been removed.
-					int AlreadyContainsResult = AlreadyContains(v[0].ToLower(), level, ref UserDefConstFunc);
+					int AlreadyContainsResult = AlreadyContains(v[0].ToLower().Split('[')[0], level, ref UserDefConstFunc);
 					if (AlreadyContainsResult == 1)
 						throw new System.Exception("\""+v[0]+"\" is declared more than once!\n"+
 							"To get its value use parenthesis: ("+v[0]+")");
@@ -699,7 +699,7 @@ namespace Jessamine.Calculator
 						}
 					}
 					// A '-' directly before a number is taken as its sign.
-					if (inputString[i] == '-' && strr.Length == 0)
+					if (inputString[i] == '-' && strr.Length == 0 && i + 1 < inputString.Length && char.IsDigit(inputString[i + 1]))
 						strr = strr + '-';
 					else
 					{
@@ -774,7 +774,7 @@ namespace Jessamine.Calculator
 					// Errors are listed instead of thrown, so every definition is still shown.
 					if (v[0].ToLower() == "pi" || v[0].ToLower() == "e")
 						list.AppendLine("Pi or e redefine error on level " + level);
-					int AlreadyContainsResult = AlreadyContains(v[0].ToLower(), level, ref UserDefConstFunc);
+					int AlreadyContainsResult = AlreadyContains(v[0].ToLower().Split('[')[0], level, ref UserDefConstFunc);
 					if (AlreadyContainsResult == 1)
 						list.AppendLine(v[0] + " redefine error on level " + level);
 					if (AlreadyContainsResult == -1 && v.Length > 1 && char.IsLetter(v[0][0]))
@@ -791,7 +791,7 @@ namespace Jessamine.Calculator
 			{
 				list.AppendLine(i.ToString());
 			}
-			return list.ToString().TrimEnd('\n');
+			return list.ToString().TrimEnd('\r', '\n');
 		}
 		
 		/// <summary>

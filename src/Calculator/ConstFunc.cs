@@ -50,17 +50,20 @@ namespace Jessamine.Calculator
             if (functionVariables.Length != values.Length)
                 throw new Exception(name + " function needs exactly " + functionVariables.Length + " parameters!");
 
-            for (int i = 0; i < functionVariables.Length; i++)
+            // One pass over the formula, so an inserted value is never scanned again.
+            for (int i2 = 0; i2 < formulaVal.Length; i2++)
             {
-                for (int i2 = 0; i2 < formulaVal.Length - functionVariables[i].Length+1; i2++)
+                for (int i = 0; i < functionVariables.Length; i++)
                 {
-                    if (formulaVal.Substring(i2, functionVariables[i].Length).ToLower() == functionVariables[i])
+                    if (i2 < formulaVal.Length - functionVariables[i].Length+1 && formulaVal.Substring(i2, functionVariables[i].Length).ToLower() == functionVariables[i])
                     {
                         if (!((i2 > 0 && (Char.IsDigit(formulaVal[i2 - 1]) || Char.IsLetter(formulaVal[i2 - 1]) || formulaVal[i2-1]=='_')) ||
                             (i2 + functionVariables[i].Length < formulaVal.Length && (Char.IsDigit(formulaVal[i2 + functionVariables[i].Length]) || Char.IsLetter(formulaVal[i2 + functionVariables[i].Length]) || formulaVal[i2 + functionVariables[i].Length] == '_'))))
                         {
                             formulaVal = formulaVal.Remove(i2, functionVariables[i].Length);
                             formulaVal = formulaVal.Insert(i2, values[i]);
+                            i2 += values[i].Length - 1;
+                            break;
                         }
                     }
                 }

@@ -36,6 +36,12 @@ namespace Jessamine.Tests
         }
 
         [Fact]
+        public void AFunctionsArgumentMayNameItsParameters()
+        {
+            Assert.Equal(4, Calculator.Calculator.Calculate("f(y;1)", "y = 5\nf[x;y] = x-y", Calculator.Calculator.AngleModes.Deg));
+        }
+
+        [Fact]
         public void SignsAndRemainders()
         {
             Assert.Equal(5, Calc("+5"));
@@ -77,6 +83,7 @@ namespace Jessamine.Tests
         public void SortingOrdersTheNumbers()
         {
             Assert.Equal("1 2 3", Calculator.Calculator.Sort("3 1 2", Calculator.Calculator.SortModes.Ascending));
+            Assert.Equal("1 - 2 - 3", Calculator.Calculator.Sort("3 - 1 2", Calculator.Calculator.SortModes.Ascending));
         }
     }
 }
