@@ -354,10 +354,14 @@ namespace Jessamine
 		protected override void OnPaint(PaintEventArgs e)
 		{
 			base.OnPaint(e);
-			e.Graphics.DrawString("Find", new Font("Microsoft Sans Serif", 8.0f),Brushes.Black,new Point(6,textBox1.Top+3));
-			e.Graphics.DrawString("Replace", new Font("Microsoft Sans Serif", 8.0f),Brushes.Black,new Point(6,textBox2.Top+3));
-			e.Graphics.DrawLines(new Pen(SystemColors.ControlDark), new Point[] {new Point(textBox1.Left,textBox1.Top),new Point(5,textBox1.Top),new Point(5, textBox1.Top+textBox1.Height-1),new Point(textBox1.Left,textBox1.Top+textBox1.Height-1)});
-			e.Graphics.DrawLines(new Pen(SystemColors.ControlDark), new Point[] {new Point(textBox2.Left,textBox2.Top),new Point(5,textBox2.Top),new Point(5, textBox2.Top+textBox2.Height-1),new Point(textBox2.Left,textBox2.Top+textBox2.Height-1)});
+			using (Font font = new Font("Microsoft Sans Serif", 8.0f))
+			using (Pen pen = new Pen(SystemColors.ControlDark))
+			{
+				e.Graphics.DrawString("Find", font,Brushes.Black,new Point(6,textBox1.Top+3));
+				e.Graphics.DrawString("Replace", font,Brushes.Black,new Point(6,textBox2.Top+3));
+				e.Graphics.DrawLines(pen, new Point[] {new Point(textBox1.Left,textBox1.Top),new Point(5,textBox1.Top),new Point(5, textBox1.Top+textBox1.Height-1),new Point(textBox1.Left,textBox1.Top+textBox1.Height-1)});
+				e.Graphics.DrawLines(pen, new Point[] {new Point(textBox2.Left,textBox2.Top),new Point(5,textBox2.Top),new Point(5, textBox2.Top+textBox2.Height-1),new Point(textBox2.Left,textBox2.Top+textBox2.Height-1)});
+			}
 		}
 
 		private void ReplaceAll_Click(object sender, System.EventArgs e)
@@ -394,6 +398,7 @@ namespace Jessamine
 
 		private void reallyTime_Tick(object sender, System.EventArgs e)
 		{
+			reallyTime.Stop();
 			ReplaceAllBtn.Text = "Replace All";
 		}
 

@@ -315,6 +315,8 @@ namespace Jessamine
                             break;
                         }
                     }
+                    else
+                        break;
                 }
                 #endregion
 
@@ -361,7 +363,7 @@ namespace Jessamine
 
                 int[] insertionPoint = findInsertionPoint(rtfEnd);
 
-                if (insertionPoint[0] == -1)
+                if (insertionPoint.Length == 0 || insertionPoint[0] == -1)
                 {
                     return (rtfStart + start + " " + rtfEnd + end + " }");
                 }
@@ -474,7 +476,8 @@ namespace Jessamine
                 if (wait.stop)
                 {
                     form.ControlsEnabled(1);
-                    wait.Hide();
+                    wait.Dispose();
+                    txt.Dispose();
 
                     return ChangeFontFormat(form, RichText, fontStyle); //try the other method of changing fonts
                 }
@@ -485,9 +488,11 @@ namespace Jessamine
 
             form.ControlsEnabled(1);
 
-            wait.Hide();
+            wait.Dispose();
 
-            return txt.SelectedRtf;
+            RichText = txt.SelectedRtf;
+            txt.Dispose();
+            return RichText;
         }
 
         /// <summary>
@@ -557,9 +562,11 @@ namespace Jessamine
 
                     form.ControlsEnabled(1);
 
-                    wait.Hide();
+                    wait.Dispose();
 
-                    return txt.SelectedRtf;
+                    RichText = txt.SelectedRtf;
+                    txt.Dispose();
+                    return RichText;
                 }
             }
 
@@ -567,9 +574,11 @@ namespace Jessamine
 
             form.ControlsEnabled(1);
 
-            wait.Hide();
+            wait.Dispose();
 
-            return txt.SelectedRtf;
+            RichText = txt.SelectedRtf;
+            txt.Dispose();
+            return RichText;
         }
         #endregion
     }

@@ -181,6 +181,7 @@ namespace Jessamine
                     MessageBox.Show(this, ex.Message, "Oops!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
+            listSelectorForm.Dispose();
         }
 
         private void uTF7ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -1136,14 +1137,14 @@ namespace Jessamine
         {
             // Moves the first line left relative to the body by shifting the indent one way and
             // the hanging indent the other, by the same amount.
-            richTextBox.SelectionIndent += indentSize;
-            richTextBox.SelectionHangingIndent -= indentSize;
+            richTextBox.SelectionIndent -= indentSize;
+            richTextBox.SelectionHangingIndent += indentSize;
         }
 
         private void decreaseHangingIndentToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            richTextBox.SelectionHangingIndent += indentSize;
-            richTextBox.SelectionIndent -= indentSize;
+            richTextBox.SelectionHangingIndent -= indentSize;
+            richTextBox.SelectionIndent += indentSize;
         }
 
         private void increaseIndentToolStripMenuItem_Click(object sender, EventArgs e)

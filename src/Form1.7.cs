@@ -321,8 +321,8 @@ namespace Jessamine {
         }
 
         private void aboutJessamineToolStripMenuItem_Click(object sender, EventArgs e) {
-            AboutBox1 ab = new AboutBox1();
-            ab.ShowDialog(this);
+            using (AboutBox1 ab = new AboutBox1())
+                ab.ShowDialog(this);
         }
 
         private void toolbarMenu_Opening(object sender, CancelEventArgs e) {  //Inserting back the toolbars into "toolbarMenu"

@@ -16,7 +16,7 @@ namespace Jessamine
         /// </summary>
         public static System.Drawing.Icon Icon(Form form, String iconName)
         {
-            Assembly assembly = Assembly.GetExecutingAssembly();
+            Assembly assembly = form.GetType().Assembly;
             string iconPath = "";
 
             string[] res = form.GetType().Assembly.GetManifestResourceNames();
@@ -29,10 +29,10 @@ namespace Jessamine
                 }
             }
 
-            // The name is looked up in the executing assembly although it was found in the form's
-            // assembly; both are the same only when the form lives in this assembly.
-            System.IO.Stream stream = assembly.GetManifestResourceStream(iconPath);
-            System.Drawing.Icon ret = new System.Drawing.Icon(stream);
+            // The icon copies the stream's data, so the stream is closed at once.
+            System.Drawing.Icon ret;
+            using (System.IO.Stream stream = assembly.GetManifestResourceStream(iconPath))
+                ret = new System.Drawing.Icon(stream);
             return ret;
         }
         public static System.Drawing.Image GetImage(String imageName)

@@ -103,6 +103,21 @@ namespace Jessamine.Tests
         }
 
         [Fact]
+        public void BoldKeepsTheTextOfASelectionEndingAParagraphOrHeldInAGroup()
+        {
+            using (Form1 form = EditorTests.FormWithSheet(""))
+            {
+                string head = @"{\rtf1\ansi\deff0{\fonttbl{\f0\fnil Arial;}}" + "\r\n";
+                foreach (string rtf in new[] { head + @"\pard\f0\fs20 hello\par" + "\r\n}\r\n", head + @"{\*\generator x;}{\i hello}}" })
+                {
+                    form.richTextBox.Rtf = FontFormatting.ChangeFontFormat(form, rtf, FontStyle.Bold);
+                    Assert.Equal("hello", form.richTextBox.Text);
+                    Assert.True(FontAt(form, 4).Bold);
+                }
+            }
+        }
+
+        [Fact]
         public void AQuickFontIsKeptAfterARestartAndApplied()
         {
             using (Form1 form = TwoFonts())
