@@ -19,7 +19,7 @@ namespace Jessamine
             Assembly assembly = form.GetType().Assembly;
             string iconPath = "";
 
-            string[] res = form.GetType().Assembly.GetManifestResourceNames();
+            string[] res = assembly.GetManifestResourceNames();
 
             foreach (string r in res)
             {

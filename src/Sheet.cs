@@ -172,11 +172,16 @@ namespace Jessamine
                 }
                 // After a mismatch the longest matched tail, with c, that starts Text is kept,
                 // e.g. "ab" is found in "aab".
-                string seen = (Text.Substring(0, textPointer) + c).ToLower();
+                int matched = textPointer;
                 textPointer = 0;
-                for (int k = seen.Length - 1; isValid == false && k > 0 && textPointer == 0; k--)
-                    if (Text.ToLower().StartsWith(seen.Substring(seen.Length - k), StringComparison.Ordinal))
-                        textPointer = k;
+                if (matched > 0 && isValid == false)
+                {
+                    string seen = (Text.Substring(0, matched) + c).ToLower();
+                    string lowerText = Text.ToLower();
+                    for (int k = matched; k > 0 && textPointer == 0; k--)
+                        if (lowerText.StartsWith(seen.Substring(seen.Length - k), StringComparison.Ordinal))
+                            textPointer = k;
+                }
 
                 last = c;
             }
