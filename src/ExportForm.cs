@@ -32,7 +32,7 @@ namespace Jessamine
             
             // Pre-checks the open sheet unless nothing is open or it is a separator entry, which
             // cannot be exported.
-            if(parent.OpenedSheet != "" && !parent.OpenedSheet.Contains(" -------------------\t\t\t\t\t\t\tSeparator #"))
+            if(parent.OpenedSheet != "" && !parent.OpenedSheet.Contains(SheetHolder.separator))
             {
                 sheetList.SelectedItem = parent.OpenedSheet;
                 sheetList.SetItemChecked(sheetList.SelectedIndex, true);

@@ -496,7 +496,7 @@ namespace Jessamine
 			CheckList.Items.Clear();
 			CheckList.Items.AddRange(MainForm.SheetList.Items);
 			for (int i=0; i<CheckList.Items.Count; i++)
-				if (((string)CheckList.Items[i]).Contains(" -------------------\t\t\t\t\t\t\tSeparator #"))
+				if (((string)CheckList.Items[i]).Contains(SheetHolder.separator))
 					CheckList.SetItemCheckState(i, CheckState.Indeterminate);
 			// IndexOf gives -1 when the opened sheet is not in the list, and SetItemChecked then
 			// throws; the empty catch swallows that.
@@ -524,7 +524,7 @@ namespace Jessamine
 			// With exactly one real sheet checked and that item being cleared, the result would be
 			// no sheets at all, so every search and replace button is disabled until a sheet is
 			// checked again.
-			if (count == 1 && !((string)CheckList.Items[e.Index]).Contains(" -------------------\t\t\t\t\t\t\tSeparator #") && e.NewValue == CheckState.Unchecked)
+			if (count == 1 && !((string)CheckList.Items[e.Index]).Contains(SheetHolder.separator) && e.NewValue == CheckState.Unchecked)
 			{
 				Forward.Enabled = false;
 				Backward.Enabled = false;
@@ -551,7 +551,7 @@ namespace Jessamine
 			if (forward)
 			{
 				for (int i=index+1; i<CheckList.Items.Count && !found; i++)
-					if (CheckList.GetItemChecked(i) && !((string)CheckList.Items[i]).Contains(" -------------------\t\t\t\t\t\t\tSeparator #"))
+					if (CheckList.GetItemChecked(i) && !((string)CheckList.Items[i]).Contains(SheetHolder.separator))
 					{
 						index = i;
 						found = true;
@@ -560,7 +560,7 @@ namespace Jessamine
 				// when no other checked sheet exists.
 				if (!found)
 					for (int i=0; i<index && !found; i++)
-						if (CheckList.GetItemChecked(i) && !((string)CheckList.Items[i]).Contains(" -------------------\t\t\t\t\t\t\tSeparator #"))
+						if (CheckList.GetItemChecked(i) && !((string)CheckList.Items[i]).Contains(SheetHolder.separator))
 						{
 							index = i;
 							found = true;
@@ -569,7 +569,7 @@ namespace Jessamine
 			else
 			{
 				for (int i=index-1; i>=0 && !found; i--)
-					if (CheckList.GetItemChecked(i) && !((string)CheckList.Items[i]).Contains(" -------------------\t\t\t\t\t\t\tSeparator #"))
+					if (CheckList.GetItemChecked(i) && !((string)CheckList.Items[i]).Contains(SheetHolder.separator))
 					{
 						index = i;
 						found = true;
@@ -577,7 +577,7 @@ namespace Jessamine
 				// Wrap to the bottom and stop above index, mirroring the forward case.
 				if (!found)
 					for (int i=CheckList.Items.Count-1; i>index && !found; i--)
-						if (CheckList.GetItemChecked(i) && !((string)CheckList.Items[i]).Contains(" -------------------\t\t\t\t\t\t\tSeparator #"))
+						if (CheckList.GetItemChecked(i) && !((string)CheckList.Items[i]).Contains(SheetHolder.separator))
 						{
 							index = i;
 							found = true;
@@ -599,7 +599,7 @@ namespace Jessamine
 			string[] toRet = new string[CheckList.CheckedIndices.Count-SeparatorCount()];
 			int index = 0;
 			foreach (int i in CheckList.CheckedIndices)
-				if (!((string)CheckList.Items[i]).Contains(" -------------------\t\t\t\t\t\t\tSeparator #"))
+				if (!((string)CheckList.Items[i]).Contains(SheetHolder.separator))
 					toRet[index++] = (string)CheckList.Items[i];
 			return toRet;
 		}
@@ -616,7 +616,7 @@ namespace Jessamine
 		{
 			int count = 0;
 			foreach (int i in CheckList.CheckedIndices)
-				if (((string)CheckList.Items[i]).Contains(" -------------------\t\t\t\t\t\t\tSeparator #"))
+				if (((string)CheckList.Items[i]).Contains(SheetHolder.separator))
 					count++;
 			return count;
 		}
@@ -646,7 +646,7 @@ namespace Jessamine
 		private void selectAllToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			for (int i=0; i<CheckList.Items.Count; i++)
-				if (!((string)CheckList.Items[i]).Contains(" -------------------\t\t\t\t\t\t\tSeparator #"))
+				if (!((string)CheckList.Items[i]).Contains(SheetHolder.separator))
 					CheckList.SetItemChecked(i, true);
 		}
 
@@ -656,7 +656,7 @@ namespace Jessamine
 			{
 				// Separators are skipped when clearing; the opened sheet is then checked again in
 				// the same pass.
-				if (!((string)CheckList.Items[i]).Contains(" -------------------\t\t\t\t\t\t\tSeparator #"))
+				if (!((string)CheckList.Items[i]).Contains(SheetHolder.separator))
 					CheckList.SetItemChecked(i, false);
 				if ((string)CheckList.Items[i] == MainForm.OpenedSheet)
 					CheckList.SetItemChecked(i, true);
@@ -666,7 +666,7 @@ namespace Jessamine
 		private void selectNoneToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			for (int i=0; i<CheckList.Items.Count; i++)
-				if (!((string)CheckList.Items[i]).Contains(" -------------------\t\t\t\t\t\t\tSeparator #"))
+				if (!((string)CheckList.Items[i]).Contains(SheetHolder.separator))
 					CheckList.SetItemChecked(i, false);
 		}
 	}

@@ -655,7 +655,7 @@ namespace Jessamine
 				SH.SetSheet(OpenedSheet, richTextBox.Rtf, OpenedPassword, CurrentPosition(), richTextBox.BackColor);
 			}
 			// The jotter file format version written by the save worker.
-			SH.JotterVersion = 1;
+			SH.JotterVersion = JotterVersion;
 
 			saveWorker.RunWorkerAsync();
 		}
@@ -743,7 +743,7 @@ namespace Jessamine
 		private void renameSheetToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			// Separator entries in the sheet list are skipped for renaming.
-			try { if (!OpenedSheet.Contains(" -------------------\t\t\t\t\t\t\tSeparator #")) {
+			try { if (!OpenedSheet.Contains(SheetHolder.separator)) {
 					renamer.Font = SheetList.Font;
 					renamer.BackColor = SheetList.BackColor;
 					renamer.ForeColor = SheetList.ForeColor;

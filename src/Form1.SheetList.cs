@@ -343,7 +343,7 @@ namespace Jessamine {
                 FilePathLabel.Text = "This jotter hasn't been saved yet.";
                 SH.SaveME = false;
             }
-            if (SH.JotterVersion > 1) {
+            if (SH.JotterVersion > JotterVersion) {
                 MessageBox.Show(this, "This jotter was created with a newer version of Jessamine.\nSome things may not work (properly).", "Caution!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
@@ -484,7 +484,7 @@ namespace Jessamine {
                     deleteMultipleToolStripMenuItem.Enabled = true;
                     TimeSpan duration = DateTime.Now - start;
                     statusLabel.Text = OpenedSheet + " imported in " + Math.Round(duration.TotalSeconds, 2).ToString() + " seconds.";
-                    this.Text = "Jessamine - " + OpenedSheet;
+                    this.Text = title + " - " + OpenedSheet;
                 }
                 catch (Exception badEx) {
                     int index = SheetList.SelectedIndex;
@@ -597,7 +597,7 @@ namespace Jessamine {
                 OpenedPassword          = "";
                 showRTFCodeToolStripMenuItem.Checked = false;
                 OpenedSheet = Name;
-                if (OpenedSheet.Contains(" -------------------\t\t\t\t\t\t\tSeparator #")) {
+                if (OpenedSheet.Contains(SheetHolder.separator)) {
                     richTextBox.Clear();
                     richTextBox.Enabled = false;
                     deleteSeparatorToolStripMenuItem.Enabled = true;
@@ -635,10 +635,10 @@ namespace Jessamine {
                     }
 
                     if (SH.SaveME) {
-                        this.Text = '*' + "Jessamine - " + OpenedSheet;
+                        this.Text = '*' + title + " - " + OpenedSheet;
                     }
                     else {
-                        this.Text = "Jessamine - " + OpenedSheet;
+                        this.Text = title + " - " + OpenedSheet;
                     }
                 }
                 updateFontAndFormatToolbars();
@@ -732,7 +732,7 @@ namespace Jessamine {
         private void insertSeparatorToolStripMenuItem_Click(object sender, EventArgs e) {
             try {
                 int index = Math.Max(SheetList.SelectedIndex, 0);
-                string sep = SH.NextDefaultSheetName(" -------------------\t\t\t\t\t\t\tSeparator #");
+                string sep = SH.NextDefaultSheetName(SheetHolder.separator);
                 SH.AddSheet(index, sep);
                 SheetList.Items.Insert(index, sep);
                 // Mono keeps the selected index on the new item without a change event, so the

@@ -86,19 +86,15 @@ namespace Jessamine
             char last = '\\';
 
             int counter = 0;
-            char c, last2;
+            char c;
             int result;
             byte[] bytes;
             char[] character;
 
-            string stringToSearch =
-                this.Text;
+            string stringToSearch = this.Text;
             for (int i = 0; i < stringToSearch.Length; i++)
             {
-                last2 =
-                    stringToSearch[i];
-                c =
-                    last2;
+                c = stringToSearch[i];
 
                 // remove all unused symbols {}
                 if (c == '{' && last != '\\')
@@ -135,7 +131,7 @@ namespace Jessamine
                     last = c;
                     continue;
                 }
-                else if (c == '\'' && isValid != false && last == '\\' && depth == 0)
+                else if (c == '\'' && isValid && last == '\\' && depth == 0)
                 {
                     counter = 2;
                     last = c;
@@ -155,8 +151,7 @@ namespace Jessamine
                     bytes = new byte[1];
                     bytes[0] = (byte)result;
                     character = Encoding.Default.GetString(bytes).ToCharArray();
-                    c =
-                        character[0];
+                    c = character[0];
                     isValid = false;
                 }
 

@@ -80,7 +80,7 @@ namespace Jessamine
             {
                 if (s.Name == Name)
                 {
-                    return (s.PassHash != "" && s.PassHash != null)? true:false;
+                    return s.PassHash != "" && s.PassHash != null;
                 }
             }
             return false;
@@ -243,17 +243,17 @@ namespace Jessamine
 
         public void DelSheet(string Name)
         {
-            bool _found = false;
+            bool found = false;
             Sheet toDelete = new Sheet("");
             foreach (Sheet s in this.Sheets)
             {
                 if (s.Name == Name)
                 {
                     toDelete = s;
-                    _found = true;
+                    found = true;
                 }
             }
-            if (_found)
+            if (found)
             {
                 this.Sheets.Remove(toDelete);
                 this.SaveME = true;

@@ -28,11 +28,11 @@ namespace FenlaZo
                 {
                     if (mode == Mode.Scramble)
                     {
-                        array[fs.Position] = (byte)(modChar((sr.ReadByte()), rand.Next(256)) ^ (byte)67);
+                        array[fs.Position] = (byte)(modChar(sr.ReadByte(), rand.Next(256)) ^ 67);
                     }
                     else
                     {
-                        array[fs.Position] = modChar((byte)(sr.ReadByte() ^ (byte)67), (-1 * rand.Next(256)));
+                        array[fs.Position] = modChar((byte)(sr.ReadByte() ^ 67), -rand.Next(256));
                     }
                 }
 
@@ -61,15 +61,15 @@ namespace FenlaZo
 
                 for (int i = 0; i < returnArr.Length; i++)
                 {
-                    byte num = (byte)rand.Next(256);
-                    byte num2 = (byte)rand.Next(256);
+                    byte shift = (byte)rand.Next(256);
+                    byte mask = (byte)rand.Next(256);
                     if (mode == Mode.Scramble)
                     {
-                        returnArr[i] = (byte)(modChar(byteArray[i], num) ^ num2);
+                        returnArr[i] = (byte)(modChar(byteArray[i], shift) ^ mask);
                     }
                     else
                     {
-                        returnArr[i] = modChar((byte)(byteArray[i] ^ num2), (-1 * num));
+                        returnArr[i] = modChar((byte)(byteArray[i] ^ mask), -shift);
                     }
                 }
 
@@ -110,23 +110,23 @@ namespace FenlaZo
 
         public static int MakeSeed(string password)
         {
-            int num = 0;
+            int seed = 0;
             if (password.Length > 0)
             {
                 for (int i = 0; i < password.Length; i++)
                 {
-                    num += ((password[i] * i) * ((int)Math.Pow(-1, (double)i)));
+                    seed += password[i] * i * (int)Math.Pow(-1, i);
                 }
-                return num;
+                return seed;
             }
             else
                 return 0;
         }
 
-        private static byte modChar(byte x, int num)
+        private static byte modChar(byte x, int shift)
         {
             int xInt = x;
-            xInt += num;
+            xInt += shift;
             while (xInt > 255)
                 xInt -= 256;
             while (xInt < 0)
