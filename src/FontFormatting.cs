@@ -137,10 +137,10 @@ namespace Jessamine
             bool noPrecedingWS = true;
 
             string upTag = openTag + " ";
-            string modST = openTag + @"\";
+            string upTagBeforeControl = openTag + @"\";
 
             string downTag = closeTag + " ";
-            string modEN = closeTag + @"\";
+            string downTagBeforeControl = closeTag + @"\";
 
 
             StringBuilder sb = new StringBuilder();
@@ -174,20 +174,20 @@ namespace Jessamine
 
                 try
                 {
-                    if (richText.Substring(i, modEN.Length) == modEN)
+                    if (richText.Substring(i, downTagBeforeControl.Length) == downTagBeforeControl)
                     {
                         if (i > 0)
                         {
                             if (richText[i - 1] == '\\')
                             {
-                                sb.Append(modEN);
-                                i += modEN.Length;
+                                sb.Append(downTagBeforeControl);
+                                i += downTagBeforeControl.Length;
                                 continue;
                             }
                         }
 
                         sb.Append(@"\");
-                        i += modEN.Length;
+                        i += downTagBeforeControl.Length;
                         continue;
                     }
                 }
@@ -218,20 +218,20 @@ namespace Jessamine
 
                 try
                 {
-                    if (richText.Substring(i, modST.Length) == modST)
+                    if (richText.Substring(i, upTagBeforeControl.Length) == upTagBeforeControl)
                     {
                         if (i > 0)
                         {
                             if (richText[i - 1] == '\\')
                             {
-                                sb.Append(modST);
-                                i += modST.Length;
+                                sb.Append(upTagBeforeControl);
+                                i += upTagBeforeControl.Length;
                                 continue;
                             }
                         }
 
                         sb.Append(@"\");
-                        i += modST.Length;
+                        i += upTagBeforeControl.Length;
                         continue;
                     }
                 }
@@ -349,12 +349,12 @@ namespace Jessamine
             }
 
 
-            int RtfRTFStrt = RichText.LastIndexOf(";}") + 2;
+            int bodyStart = RichText.LastIndexOf(";}") + 2;
 
-            for (; RichText[RtfRTFStrt] == '}'; RtfRTFStrt++) ;
+            for (; RichText[bodyStart] == '}'; bodyStart++) ;
 
-            string rtfStart = RichText.Substring(0, RtfRTFStrt);
-            string rtfEnd = RichText.Substring(RtfRTFStrt, RichText.Length - RtfRTFStrt);
+            string rtfStart = RichText.Substring(0, bodyStart);
+            string rtfEnd = RichText.Substring(bodyStart, RichText.Length - bodyStart);
 
             if (invert)
             {

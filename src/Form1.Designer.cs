@@ -23,7 +23,7 @@ namespace Jessamine
 			this.toolStripMenuItem13 = new System.Windows.Forms.ToolStripSeparator();
 			this.openFilesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.exportSheetToFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.deleteSheetToolStripMenuItem = new System.Windows.Forms.ToolStripSeparator();
+			this.deleteSheetSeparator = new System.Windows.Forms.ToolStripSeparator();
 			this.encryptSheetToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
 			this.decryptSheetForNowToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.decryptSheetCompletelyToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
@@ -65,7 +65,7 @@ namespace Jessamine
 			this.statusLabel = new System.Windows.Forms.ToolStripStatusLabel();
 			this.insertState = new System.Windows.Forms.ToolStripStatusLabel();
 			this.lineLabel = new System.Windows.Forms.ToolStripStatusLabel();
-			this.coloumnLabel = new System.Windows.Forms.ToolStripStatusLabel();
+			this.columnLabel = new System.Windows.Forms.ToolStripStatusLabel();
 			this.FilePathLabel = new System.Windows.Forms.ToolStripStatusLabel();
 			this.toolStripContainer1 = new System.Windows.Forms.ToolStripContainer();
 			this.toolbarMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
@@ -472,7 +472,7 @@ namespace Jessamine
             this.toolStripMenuItem13,
             this.openFilesToolStripMenuItem,
             this.exportSheetToFileToolStripMenuItem,
-            this.deleteSheetToolStripMenuItem,
+            this.deleteSheetSeparator,
             this.encryptSheetToolStripMenuItem1,
             this.decryptSheetForNowToolStripMenuItem,
             this.decryptSheetCompletelyToolStripMenuItem1,
@@ -543,10 +543,10 @@ namespace Jessamine
 			this.exportSheetToFileToolStripMenuItem.Text = "Export Sheet(s)...";
 			this.exportSheetToFileToolStripMenuItem.Click += new System.EventHandler(this.ExportSheetToFileToolStripMenuItem_Click);
 			// 
-			// deleteSheetToolStripMenuItem
+			// deleteSheetSeparator
 			// 
-			this.deleteSheetToolStripMenuItem.Name = "deleteSheetToolStripMenuItem";
-			this.deleteSheetToolStripMenuItem.Size = new System.Drawing.Size(226, 6);
+			this.deleteSheetSeparator.Name = "deleteSheetSeparator";
+			this.deleteSheetSeparator.Size = new System.Drawing.Size(226, 6);
 			// 
 			// encryptSheetToolStripMenuItem1
 			// 
@@ -884,7 +884,7 @@ namespace Jessamine
             this.statusLabel,
             this.insertState,
             this.lineLabel,
-            this.coloumnLabel,
+            this.columnLabel,
             this.FilePathLabel});
 			this.statusStrip1.Location = new System.Drawing.Point(0, 463);
 			this.statusStrip1.Name = "statusStrip1";
@@ -925,17 +925,17 @@ namespace Jessamine
 			this.lineLabel.MouseHover += new System.EventHandler(this.lineLabel_MouseHover);
 			this.lineLabel.Click += new System.EventHandler(this.lineLabel_Click);
 			// 
-			// coloumnLabel
+			// columnLabel
 			// 
-			this.coloumnLabel.BorderSides = System.Windows.Forms.ToolStripStatusLabelBorderSides.Right;
-			this.coloumnLabel.BorderStyle = System.Windows.Forms.Border3DStyle.Etched;
-			this.coloumnLabel.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-			this.coloumnLabel.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.coloumnLabel.Name = "coloumnLabel";
-			this.coloumnLabel.Size = new System.Drawing.Size(36, 18);
-			this.coloumnLabel.Text = "Col: -";
-			this.coloumnLabel.MouseLeave += new System.EventHandler(this.coloumnLabel_MouseLeave);
-			this.coloumnLabel.MouseHover += new System.EventHandler(this.coloumnLabel_MouseHover);
+			this.columnLabel.BorderSides = System.Windows.Forms.ToolStripStatusLabelBorderSides.Right;
+			this.columnLabel.BorderStyle = System.Windows.Forms.Border3DStyle.Etched;
+			this.columnLabel.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+			this.columnLabel.ForeColor = System.Drawing.SystemColors.ControlText;
+			this.columnLabel.Name = "columnLabel";
+			this.columnLabel.Size = new System.Drawing.Size(36, 18);
+			this.columnLabel.Text = "Col: -";
+			this.columnLabel.MouseLeave += new System.EventHandler(this.columnLabel_MouseLeave);
+			this.columnLabel.MouseHover += new System.EventHandler(this.columnLabel_MouseHover);
 			// 
 			// FilePathLabel
 			// 

@@ -37,9 +37,9 @@ namespace Jessamine
                 // exchanges Sheets[2] and Sheets[3], matching the swap of the list items that
                 // follows.
                 SH.Sheets.Reverse(index - 1, 2);
-                string B = (string)SheetList.Items[index - 1];
+                string neighbour = (string)SheetList.Items[index - 1];
                 SheetList.Items[index - 1] = SheetList.Items[index];
-                SheetList.Items[index] = B;
+                SheetList.Items[index] = neighbour;
                 SH.SaveME = true;
                 dontReload = false;
                 SheetList.SelectedIndex = index - 1;
@@ -59,9 +59,9 @@ namespace Jessamine
                 // Swaps Sheets[index] with Sheets[index + 1]. The guard above keeps index + 1
                 // within the list, and skips the move when nothing is selected (index -1).
                 SH.Sheets.Reverse(index, 2);
-                string B = (string)SheetList.Items[index + 1];
+                string neighbour = (string)SheetList.Items[index + 1];
                 SheetList.Items[index + 1] = SheetList.Items[index];
-                SheetList.Items[index] = B;
+                SheetList.Items[index] = neighbour;
                 SH.SaveME = true;
                 dontReload = false;
                 SheetList.SelectedIndex = index + 1;
@@ -566,7 +566,7 @@ namespace Jessamine
             {
                 setLineColTimer.Stop();
                 lineLabel.Text = "Line: -/-";
-                coloumnLabel.Text = "Col: -";
+                columnLabel.Text = "Col: -";
                 UpdateEnables(false);
             }
         }
@@ -943,24 +943,24 @@ namespace Jessamine
             // Words are split on spaces, line breaks and common punctuation, and empty pieces are
             // ignored. So "a, b." counts as 2.
             string[] Words = text.Split(new char[] { ' ', '\n', '\t', '.', ',', '?', '!', ':', ';' });
-            int Num = 0;
+            int count = 0;
             foreach (string Word in Words)
                 if (Word.Length > 0)
-                    Num++;
-            return Num;
+                    count++;
+            return count;
         }
 
         private int LinesWithoutBlanks(string text, out int AllLines)
         {
             string[] Lines = text.Split(new char[] { '\n' });
-            int Num = 0;
+            int count = 0;
             foreach (string Line in Lines)
                 if (Line.Trim().Length > 0)
-                    Num++;
+                    count++;
             // Counts every split piece, so empty text gives 1 line and a trailing newline adds
             // one.
             AllLines = Lines.Length;
-            return Num;
+            return count;
         }
 
         private void openToolStripButton_Click(object sender, EventArgs e)

@@ -407,17 +407,17 @@ namespace Jessamine
         private string CutInvisibleBlocksUp(string s)
         {
             StringBuilder n = new StringBuilder();
-            int IB = 0;
+            int depth = 0;
             // This scans backwards, so a '}' opens a hidden block and the matching '{' closes it.
             // A '{' reached at depth 0 has no partner after it and is kept. Example: "a{b}c{d"
             // becomes "ac{d".
             for (int i = s.Length - 1; i > -1; i--)
             {
                 if (s[i] == '}')
-                    IB++;
-                else if (s[i] == '{' && IB > 0)
-                    IB--;
-                else if (IB == 0)
+                    depth++;
+                else if (s[i] == '{' && depth > 0)
+                    depth--;
+                else if (depth == 0)
                     n.Insert(0, s[i]);
             }
             return n.ToString();
@@ -431,16 +431,16 @@ namespace Jessamine
         private string CutInvisibleBlocksDown(string s)
         {
             StringBuilder n = new StringBuilder();
-            int IB = 0;
+            int depth = 0;
             // This scans forwards, the mirror of CutInvisibleBlocksUp. A '}' reached at depth 0 is
             // kept. Example: "x}y{z}w" becomes "x}yw".
             for (int i = 0; i < s.Length; i++)
             {
                 if (s[i] == '{')
-                    IB++;
-                else if (s[i] == '}' && IB > 0)
-                    IB--;
-                else if (IB == 0)
+                    depth++;
+                else if (s[i] == '}' && depth > 0)
+                    depth--;
+                else if (depth == 0)
                     n.Append(s[i]);
             }
             return n.ToString();
@@ -491,7 +491,7 @@ namespace Jessamine
                 if (decimals.Text[i] == '!')
                 {
                     // A '!' with no digits before it, or a count above Int16.MaxValue, throws
-                    // here. Callers such as callCalulator pass that exception on to their error
+                    // here. Callers such as callCalculator pass that exception on to their error
                     // box.
                     int dc = Convert.ToInt16(decimalsString.ToString());
                     for (int j = 0; j < dc; j++)
@@ -518,7 +518,7 @@ namespace Jessamine
         /// Call the calculator via selection
         /// Throws an exception on invalid syntax of the input
         /// </summary>
-        private void callCalulator(bool overwrite)
+        private void callCalculator(bool overwrite)
         {
             string selected = richTextBox.SelectedText;
             // Lines that are empty before the first '#', that hold only braces, or that contain
@@ -625,7 +625,7 @@ namespace Jessamine
             noSelectedChange = true;
             if (richTextBox.SelectionLength > 0)
             {
-                try { callCalulator(false); }
+                try { callCalculator(false); }
                 catch (Exception ex)
                 {
                     MessageBox.Show(this, ex.Message, "Cannot do math", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -640,7 +640,7 @@ namespace Jessamine
                     // selected and evaluated.
                     int first = firstIndexOfCurrentLine();
                     richTextBox.Select(first, lastIndexOfCurrentLine() - first + 1);
-                    callCalulator(false);
+                    callCalculator(false);
                 }
                 catch (Exception ex)
                 {
@@ -668,7 +668,7 @@ namespace Jessamine
             {
                 try
                 {
-                    callCalulator(true);
+                    callCalculator(true);
                 }
                 catch (Exception ex)
                 {

@@ -516,8 +516,8 @@ namespace Jessamine
             int count = 0;
             foreach (string sheet in findReplaceForm.GetCheckedSheets())
             {
-                int count2 = 0;
-                string PASS = "";
+                int sheetCount = 0;
+                string password = "";
                 if (SH.IsEncrypted(sheet))
                 {
                     // The opened encrypted sheet is already decrypted in the editor once its
@@ -542,15 +542,15 @@ namespace Jessamine
                                 {
                                     if (SH.RightPass(sheet, inputbox.text))
                                     {
-                                        PASS = inputbox.text;
+                                        password = inputbox.text;
                                         Color col;
-                                        RTB.Rtf = SH.DecryptSheet(sheet, PASS, out col);
+                                        RTB.Rtf = SH.DecryptSheet(sheet, password, out col);
                                         RTB.BackColor = col;
                                         if (sheet == OpenedSheet)
                                         {
                                             // Remembers the password for the opened sheet, so
                                             // later operations on it do not prompt again.
-                                            OpenedPassword = PASS;
+                                            OpenedPassword = password;
                                         }
                                     }
                                     else if (MessageBox.Show(this, "Wrong Password!", "Oops!", MessageBoxButtons.RetryCancel, MessageBoxIcon.Warning) == DialogResult.Retry)
@@ -567,7 +567,7 @@ namespace Jessamine
                         }
                         // If no correct password was given (the dialog was cancelled or the retry
                         // declined), this sheet is skipped.
-                        if (PASS == "")
+                        if (password == "")
                         {
                             continue;
                         }
@@ -597,12 +597,12 @@ namespace Jessamine
                         {
                             RTB.SelectedText = replace;
                             count++;
-                            count2++;
+                            sheetCount++;
                         }
                     } while (index > -1);
                 }
                 catch { }
-                if (count2 > 0)
+                if (sheetCount > 0)
                 {
                     if (sheet == OpenedSheet)
                     {
@@ -615,7 +615,7 @@ namespace Jessamine
                     {
                         // Stores the sheet with the password it was decrypted with; for an
                         // unencrypted sheet that password is the empty string.
-                        SH.SetSheet(sheet, RTB.Rtf, PASS, RTB.BackColor);
+                        SH.SetSheet(sheet, RTB.Rtf, password, RTB.BackColor);
                     }
                 }
             }

@@ -577,13 +577,13 @@ namespace Jessamine {
             lineLabel.PerformClick();
         }
 
-        private void coloumnLabel_MouseHover(object sender, EventArgs e) {
+        private void columnLabel_MouseHover(object sender, EventArgs e) {
             // Hovering over the column label shows the same tooltip as the line label.
             lineLabel.PerformClick();
         }
 
         private void lineLabel_Click(object sender, EventArgs e) {
-            if (richTextBox.Enabled) { //Showing the coloumn and the line of the carret
+            if (richTextBox.Enabled) { //Showing the column and the line of the caret
                 positionToolTip = true;
                 Point loc;
                 string toolTipText = "";
@@ -634,7 +634,7 @@ namespace Jessamine {
             toolTip1.RemoveAll();            
         }
 
-        private void coloumnLabel_MouseLeave(object sender, EventArgs e) {
+        private void columnLabel_MouseLeave(object sender, EventArgs e) {
             positionToolTip = false;
             toolTip1.RemoveAll();
         }
@@ -667,7 +667,7 @@ namespace Jessamine {
             } catch { } //length==0 -> IndexOutOfRange exception
            
             lineLabel.Text = "Line: " + (numLines) + "/" + (linesLines);
-            coloumnLabel.Text = "Col: " + numCol;
+            columnLabel.Text = "Col: " + numCol;
 
             //This should define how long delay is before the next postion tracking starts. Using 2 times of the previus update time+20 ms
             setLineColTimer.Interval = (int)((DateTime.Now - start).TotalMilliseconds * 2 + 20);

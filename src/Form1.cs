@@ -29,7 +29,7 @@ namespace Jessamine {
 		private SplitContainer splitContainer1;
 		private ContextMenuStrip listBoxMenu;
 		private ToolStripMenuItem newSheetToolStripMenuItem;
-		private ToolStripSeparator deleteSheetToolStripMenuItem;
+		private ToolStripSeparator deleteSheetSeparator;
 		private ToolStripMenuItem deleteSheetToolStripMenuItem1;
 		private StatusStrip statusStrip1;
 		private ToolStripContainer toolStripContainer1;
@@ -193,7 +193,7 @@ namespace Jessamine {
 		private ToolStripMenuItem versionToolStripMenuItem;
 		private ToolStripMenuItem checkForUpdatesOnStartupToolStripMenuItem;
 		private ToolStripMenuItem checkForUpdatesNowToolStripMenuItem;
-		private ToolStripStatusLabel coloumnLabel;
+		private ToolStripStatusLabel columnLabel;
 		private ToolStripMenuItem strikeoutToolStripMenuItem;
 		private ToolStripMenuItem pickSelectedToolStripMenuItem;
 		private ToolStripMenuItem characterToolStripMenuItem;

@@ -103,7 +103,7 @@ namespace Jessamine.Calculator
 			inputString = inputString.Split('#')[0];
 			
 			inputString=inputString.Trim();
-			string strr = "";
+			string numberText = "";
 			ArrayList numbers = new ArrayList();
 			ArrayList operators = new ArrayList();
 			bool notEmpty = false;
@@ -113,26 +113,26 @@ namespace Jessamine.Calculator
 			ConstFunc g = null;
 			
 			//Decimal separator char:
-			char one;
+			char decimalSeparator;
 			try
 			{
 				// char.Parse throws when the culture separator is not exactly one character. In
 				// that case '.' is used.
-				one = char.Parse(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
+				decimalSeparator = char.Parse(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
 			}
 			catch
 			{
-				one = '.';
+				decimalSeparator = '.';
 			}
 			//Number group separator char:
-			char two;
+			char groupSeparator;
 			try
 			{
-				two = char.Parse(CultureInfo.CurrentCulture.NumberFormat.NumberGroupSeparator);
+				groupSeparator = char.Parse(CultureInfo.CurrentCulture.NumberFormat.NumberGroupSeparator);
 			}
 			catch
 			{
-				two = '.';
+				groupSeparator = '.';
 			}
 			
 			
@@ -159,7 +159,7 @@ namespace Jessamine.Calculator
 					if (parenthesisCalculated)
 						throw new System.Exception("Syntax error in the mathematical formula\n"
 						                           +"(Missing operator before: " +GetVarName(inputString, i)+")");
-					strr = strr + c;
+					numberText = numberText + c;
 					notEmpty = true;
 				}
 				else switch (c)
@@ -172,22 +172,22 @@ namespace Jessamine.Calculator
 					case '!':
 					case '%': break; // operator
 					default:
-						if (c!=one && c!=two && c!='(' && c!=')' && c!=' ' && c!='\n' && c!='\t') // xyz...
+						if (c!=decimalSeparator && c!=groupSeparator && c!='(' && c!=')' && c!=' ' && c!='\n' && c!='\t') // xyz...
 						{
 							if (parenthesisCalculated)
 								throw new System.Exception("Syntax error in the mathematical formula\n"+
 								                           "(Missing operator before: " +GetVarName(inputString, i)+")");
 							// An uppercase "E+" or "E-" right after digits is kept as part of the
 							// number, so that 1E+5 parses as 100000.
-							if (i+1<inputString.Length && strr!="")
+							if (i+1<inputString.Length && numberText!="")
 								if (inputString.Substring(i,2)=="E+" || inputString.Substring(i,2)=="E-")
 								{
-									strr+=inputString.Substring(i,2);
+									numberText+=inputString.Substring(i,2);
 									i++;
 									notEmpty=true;
 									continue;
 								}
-							if (strr != "")
+							if (numberText != "")
 								throw new System.Exception("Syntax error in the mathematical formula\n"+
 									"(Missing operator before: " +GetVarName(inputString, i)+")");
 							string varname = GetVarName(inputString, i).ToLower();
@@ -259,7 +259,7 @@ namespace Jessamine.Calculator
 													}
 											}
 										}
-										strr=cumulated.ToString();
+										numberText=cumulated.ToString();
 										// Skips past the name, the '(' and the content, which
 										// leaves the loop on the ')'.
 										i+=varinlength+varname.Length+1;
@@ -295,15 +295,15 @@ namespace Jessamine.Calculator
 										{
 											if (((ConstFunc)UserDefConstFunc[j]).ValueReady()) // Formula only calcularted once!
 											{											   // values stored as strings.
-												strr = ((ConstFunc)UserDefConstFunc[j]).value;
+												numberText = ((ConstFunc)UserDefConstFunc[j]).value;
 											}
 											else
 											{
 												((ConstFunc)UserDefConstFunc[j]).ChangeValue("#");
 												// G17 keeps enough digits that the stored string
 												// converts back to the same double.
-												strr = string.Format("{0:G17}", Calculate(((ConstFunc)UserDefConstFunc[j]).formula, ref UserDefConstFunc));
-												((ConstFunc)UserDefConstFunc[j]).ChangeValue(strr);
+												numberText = string.Format("{0:G17}", Calculate(((ConstFunc)UserDefConstFunc[j]).formula, ref UserDefConstFunc));
+												((ConstFunc)UserDefConstFunc[j]).ChangeValue(numberText);
 											}
 											// The loop's i++ then moves past the last character of
 											// the name.
@@ -314,7 +314,7 @@ namespace Jessamine.Calculator
 									}
 								// The name matched nothing, or it matched a user function with no
 								// '(' after it.
-								if (strr.Length == 0 && function != -2)
+								if (numberText.Length == 0 && function != -2)
 									throw new System.Exception("Syntax error in the mathematical formula\n"+
 										"(Unidentified: " +GetVarName(inputString, i)+")");
 							}//if function found
@@ -324,7 +324,7 @@ namespace Jessamine.Calculator
 				} //SWITCH
 				
 				if (parenthesisCalculated)
-					if (c==one || c==two || c== '(') 
+					if (c==decimalSeparator || c==groupSeparator || c== '(') 
 						throw new System.Exception("Syntax error in the mathematical formula\n"
 						+"(Missing operator before: " +GetVarName(inputString, i)+")");
 				
@@ -339,13 +339,13 @@ namespace Jessamine.Calculator
 					// Repeated '-' toggle the sign, so 5--3 is 8.
 					if (notEmpty)
 					{
-						if (strr != "" && i > 0)
+						if (numberText != "" && i > 0)
 						{
-							numbers.Add(Convert.ToDouble(strr)*plus_minus);
+							numbers.Add(Convert.ToDouble(numberText)*plus_minus);
 							plus_minus = 1;
 							operators.Add('+');
 						}
-						strr="";
+						numberText="";
 						plus_minus *= -1;
 					}
 					else plus_minus *= -1;
@@ -360,11 +360,11 @@ namespace Jessamine.Calculator
 
 					if (i!=0)
 					{
-						numbers.Add(Convert.ToDouble(strr)*plus_minus);
+						numbers.Add(Convert.ToDouble(numberText)*plus_minus);
 						operators.Add('+');
 					}
 					plus_minus = 1;
-					strr="";
+					numberText="";
 					notEmpty=false;
 				}
 				//The binder operators has higher priority:
@@ -382,10 +382,10 @@ namespace Jessamine.Calculator
 						numbers.Add((double)-1);
 						operators.Add('*');
 					}
-					numbers.Add(Convert.ToDouble(strr));
+					numbers.Add(Convert.ToDouble(numberText));
 					operators.Add(c);
 					plus_minus = 1;
-					strr = "";
+					numberText = "";
 					notEmpty = false;
 				}
 				//Accept '!' (factorial) and per cent (%)
@@ -395,7 +395,7 @@ namespace Jessamine.Calculator
 						throw new System.Exception("Syntax error in the mathematical formula\n"+
 						"(Invalid factorial operator!)");
 					double operand;
-					operand=Convert.ToDouble(strr);
+					operand=Convert.ToDouble(numberText);
 					StringBuilder str = new StringBuilder("(1");
 					// Only positive whole numbers are accepted. 0! is rejected too.
 					if (operand==Math.Floor(operand) && operand > 0)
@@ -410,7 +410,7 @@ namespace Jessamine.Calculator
 					else
 						throw new System.Exception("Syntax error in the mathematical formula\n"+
 						"(Factorial can only be used with positive integers!)");
-					strr="";
+					numberText="";
 					// Inserts "(1*2*...*n)" right after '!', e.g. 4! gets "(1*2*3*4)", and this is
 					// then read as a parenthesis on the next iterations.
 					inputString=inputString.Insert(i+1,str.ToString());
@@ -422,22 +422,22 @@ namespace Jessamine.Calculator
 						"(Invalid percentage operator!)");
 					// 50% becomes 0.5. Marking it as a finished operand forbids a digit directly
 					// after it.
-					strr= string.Format("{0:G17}", Convert.ToDouble(strr)/100);
+					numberText= string.Format("{0:G17}", Convert.ToDouble(numberText)/100);
 					parenthesisCalculated = true;
 					notEmpty = true;
 				}
 				
-				//Accept Decimal separator char (one):
-				if (c==one)
+				//Accept Decimal separator char:
+				if (c==decimalSeparator)
 				{
 					// A leading separator gets a zero, so ".5" reads as "0.5". notEmpty stays
 					// false until a digit follows.
-					if (!strr.Contains(one.ToString()))
+					if (!numberText.Contains(decimalSeparator.ToString()))
 					{
-						if (strr != "" )
-							strr += one ;
+						if (numberText != "" )
+							numberText += decimalSeparator ;
 						else
-							strr += "0" + one;
+							numberText += "0" + decimalSeparator;
 						notEmpty = false;
 					}
 					else
@@ -448,7 +448,7 @@ namespace Jessamine.Calculator
 				if (c=='(' && i<inputString.Length-1)
 				{	// recursive call
 					// A number right before '(' multiplies it: 2(3+4) is read as 2*(3+4).
-					if (strr != "" && function == -1)
+					if (numberText != "" && function == -1)
 					{
 						inputString = inputString.Insert(i, "*");
 						i--;
@@ -491,37 +491,38 @@ namespace Jessamine.Calculator
 						{
 							// Arguments are split at top-level ';' and passed to the user
 							// function's body through GetFunction.
-							strr = string.Format("{0:G17}", Calculate(g.GetFunction(SplitUp(inner)), ref UserDefConstFunc));
+							numberText = string.Format("{0:G17}", Calculate(g.GetFunction(SplitUp(inner)), ref UserDefConstFunc));
 						}
 						else if(inner.Contains(";"))
 						{
 							string[] inners = SplitUp(inner);
-							strr = string.Format("{0:G17}", MathFunc(function, Calculate(inners[0], ref UserDefConstFunc),
+							numberText = string.Format("{0:G17}", MathFunc(function, Calculate(inners[0], ref UserDefConstFunc),
 							                Calculate(inners[1], ref UserDefConstFunc)));
 						}
 						else
 						{
-							// is0 is the second argument when only one is given: log(x) uses base
-							// 10, and min/max fall back to the bound that leaves x unchanged.
-							double is0 = 0;
+							// defaultSecondArgument is the second argument when only one is given:
+							// log(x) uses base 10, and min/max fall back to the bound that leaves x
+							// unchanged.
+							double defaultSecondArgument = 0;
 							if (function>-1)
 							{
 								if (MathFunctions[function] == "divrem")
 									throw new System.Exception("Syntax error in the mathematical formula\n"+
 										"(Correct form of remainder: DivRem(x;y))");
 								if (MathFunctions[function] == "log")
-									is0 = 10;
+									defaultSecondArgument = 10;
 								if (MathFunctions[function] == "min")
-									is0 = double.MaxValue;
+									defaultSecondArgument = double.MaxValue;
 								if (MathFunctions[function] == "max")
-									is0 = double.MinValue;
+									defaultSecondArgument = double.MinValue;
 								// random() with no argument gives a value in [0,1). With an
 								// argument, it is handled by MathFunc below.
 								if (MathFunctions[function] == "random" && inner.Length == 0)
-									strr = string.Format("{0:G17}", rnd.NextDouble());
+									numberText = string.Format("{0:G17}", rnd.NextDouble());
 							}
 							if (inner != "")
-									strr = string.Format("{0:G17}", MathFunc(function, Calculate(inner, ref UserDefConstFunc), is0));
+									numberText = string.Format("{0:G17}", MathFunc(function, Calculate(inner, ref UserDefConstFunc), defaultSecondArgument));
 							parenthesisCalculated = true;
 						}
 						// Continues after the matching ')', so the inner text is not scanned
@@ -546,7 +547,7 @@ namespace Jessamine.Calculator
 			if (!notEmpty)
 				throw new System.Exception("Syntax error in the mathematical formula\n"+
 					"(The formula didn't end correctly)");
-			numbers.Add(Convert.ToDouble(strr)*plus_minus);
+			numbers.Add(Convert.ToDouble(numberText)*plus_minus);
 			
 			// Computing of powers has a higher priority and must be done before the other operations
 			for (int num_index=0; num_index<numbers.Count-1; num_index++)
@@ -646,20 +647,20 @@ namespace Jessamine.Calculator
 		{
 			string strr = "";
 			ArrayList numbers = new ArrayList();
-			string dontuse = "";
+			string separator = "";
 			string assembled = "";
 			string backassembled = "";
 			bool notEmpty = false;
 			bool foundNumber = false;
 			// Decimal separator char:
-			char one;
+			char decimalSeparator;
 			try
 			{
-				one = char.Parse(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
+				decimalSeparator = char.Parse(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
 			}
 			catch
 			{
-				one = '.';
+				decimalSeparator = '.';
 			}
 			for (int i=0; i<inputString.Length; i++)
 			{
@@ -675,16 +676,16 @@ namespace Jessamine.Calculator
 					{
 						// A digit after a decimal separator continues the same number as its
 						// fraction.
-						strr = strr + one + inputString[i];
+						strr = strr + decimalSeparator + inputString[i];
 						backassembled = "";
 						if (numbers.Count == 0)
-							dontuse = "";
+							separator = "";
 						notEmpty = false;
 					}
 				}
 				else
 				{
-					if (inputString[i] == one)
+					if (inputString[i] == decimalSeparator)
 					{
 						notEmpty = true;
 					}
@@ -703,11 +704,11 @@ namespace Jessamine.Calculator
 						strr = strr + '-';
 					else
 					{
-						// dontuse collects the text between the first two numbers and is used as
+						// separator collects the text between the first two numbers and is used as
 						// the separator on output. assembled is the text before the first number,
 						// and backassembled the text after the last number.
 						if ((!foundNumber && numbers.Count == 1) || (notEmpty && numbers.Count == 0))
-							dontuse = dontuse + inputString[i];
+							separator = separator + inputString[i];
 						if (!foundNumber && numbers.Count == 0)
 							assembled = assembled + inputString[i];
 						if (numbers.Count > 1)
@@ -729,17 +730,17 @@ namespace Jessamine.Calculator
 			numbers.Sort();
 			
 			strr = strr + assembled;
-			if (dontuse.Length == 0)
-				dontuse = " ";
+			if (separator.Length == 0)
+				separator = " ";
 			if (mode == SortModes.Ascending)
 			{
 				for (int i=0;i<numbers.Count-1;i++)
-					strr = strr + numbers[i] + dontuse;
+					strr = strr + numbers[i] + separator;
 				strr = strr + numbers[numbers.Count-1] + backassembled;
 				return strr;
 			}
 			for (int i=numbers.Count-1;i>0;i--)
-				strr = strr + numbers[i] + dontuse;
+				strr = strr + numbers[i] + separator;
 			strr = strr + numbers[0] + backassembled;
 			return strr;
 		}
@@ -1062,7 +1063,7 @@ namespace Jessamine.Calculator
 		/// </summary>
 		private static string[] SplitUp(string x)
 		{
-			ArrayList X = new ArrayList();
+			ArrayList parts = new ArrayList();
 			int lastindex = 0;
 			int opennum = 0;
 			for (int i = 0; i < x.Length; i++)
@@ -1075,13 +1076,13 @@ namespace Jessamine.Calculator
 				{
 					// Each argument is wrapped in parentheses so that it evaluates as one group:
 					// "1;2+3" gives "(1)" and "(2+3)". Semicolons inside parentheses do not split.
-					X.Add('(' + x.Substring(lastindex, i - lastindex) + ')');
+					parts.Add('(' + x.Substring(lastindex, i - lastindex) + ')');
 					lastindex = i+1;
 				}
 			}
 			if (lastindex < x.Length)
-				X.Add('(' + x.Substring(lastindex, x.Length - lastindex) + ')');
-			return (string[])X.ToArray(typeof(string));
+				parts.Add('(' + x.Substring(lastindex, x.Length - lastindex) + ')');
+			return (string[])parts.ToArray(typeof(string));
 		}
 	}
 }

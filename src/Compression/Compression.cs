@@ -32,7 +32,7 @@ namespace Jessamine.Compression
             byte[] byteBuf = new byte[256];
             List<byte[]> list = new List<byte[]>();
             int count = 0;
-            int count2 = 0;
+            int total = 0;
             MemoryStream ms = new MemoryStream(data);
             byte[] numArray;
             using (DeflateStream decompressor = new DeflateStream(ms, CompressionMode.Decompress))
@@ -50,10 +50,10 @@ namespace Jessamine.Compression
                         Array.Copy(byteBuf, 0, numArray, 0, count);
                         list.Add(numArray);
                     }
-                    count2 += count;
+                    total += count;
                 }
             }
-            numArray = new byte[count2];
+            numArray = new byte[total];
             count = 0;
             foreach (byte[] buf2 in list) //recomposes the data
             {
