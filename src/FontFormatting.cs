@@ -469,7 +469,7 @@ namespace Jessamine
                     form.ControlsEnabled(0);
                     wait.Show(form);
                 }
-                wait.progressBar1.Value = (int)Math.Round((((double)txt.SelectionStart / (double)txt.TextLength) * 100));
+                wait.progressBar1.Value = (int)Math.Round((double)txt.SelectionStart / txt.TextLength * 100);
 
                 Application.DoEvents();
 
@@ -547,7 +547,7 @@ namespace Jessamine
                     wait.Show(form);
                 }
 
-                wait.progressBar1.Value = (int)Math.Round((((double)txt.SelectionStart / (double)txt.TextLength) * 100));
+                wait.progressBar1.Value = (int)Math.Round((double)txt.SelectionStart / txt.TextLength * 100);
 
                 Application.DoEvents();
 

@@ -236,7 +236,7 @@ namespace Jessamine
                     // Spaces and '%' are stripped. Example: "150%" sets a ZoomFactor of 1.5. Zero,
                     // negative and unparsable values are ignored.
                     float zm = (float)Convert.ToDouble(zoom.Text.Trim(new char[] { ' ', '%' }))/100f;
-                    if (zm > (float)0)
+                    if (zm > 0)
                         richTextBox.ZoomFactor = zm;
                 }
                 catch { }

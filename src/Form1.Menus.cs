@@ -286,7 +286,7 @@ namespace Jessamine
             printPreviewDlg.Document.DocumentName = this.OpenedSheet;
             printPreviewDlg.PrintPreviewControl.UseAntiAlias = true;
             // A zoom of 1 shows the preview at 100% size.
-            printPreviewDlg.PrintPreviewControl.Zoom = ((double)(1));
+            printPreviewDlg.PrintPreviewControl.Zoom = 1;
             printPreviewDlg.WindowState = FormWindowState.Maximized;
             printPreviewDlg.Icon = this.Icon;
             printPreviewDlg.Text = "Print Preview of \"" + this.OpenedSheet + "\" Sheet.";
