@@ -7,7 +7,7 @@ namespace Jessamine
 {
     public partial class Form1 : Form
     {
-        #region Format Menu
+        #region Function Menu
 
         private void maxxyToolStripMenuItem_Click(object sender, EventArgs e)
         {
